@@ -1,0 +1,34 @@
+using System;
+
+using FirebirdSql.Data.FirebirdClient;
+
+namespace SchemaGen
+{
+    class FirebirdDbSupport
+    {
+        public static void createDb(string connectionstring)
+        {
+            // Passing true as the second argument lets Firebird replace a database file already at
+            // that path, so a fresh create wipes any existing data.
+            FirebirdSql.Data.FirebirdClient.FbConnection.CreateDatabase(connectionstring, true);
+        }
+
+        public static bool dbExists(string connectionstring)
+        {
+            try
+            {
+                // Opening a connection is the only existence test; the connection is never closed
+                // here, and any failure, not just a missing file, counts as no database.
+                new FbConnection(connectionstring).Open();
+                Console.WriteLine("Database found, will attempt to perform upgrade.");
+                return true;
+            }
+            catch (Exception h)
+            {
+                Console.WriteLine("Not performing an upgrade because I can't connect to database. Exception is: " + h);
+                return false;
+            }
+        }
+
+    }
+}
