@@ -242,14 +242,14 @@ namespace QuameRo.Services
 
         public int AddDropbox(DalleTra.Dropbox Dropbox)
         {
-            VCUtils.Throw.FaultExceptionWithFaultCode("Watch folder null")
+            new VCUtils.Throw.FaultExceptionWithFaultCode("Watch folder null")
                 .IfNull(Dropbox, "Dropbox cannot be null");
-            VCUtils.Throw.FaultExceptionWithFaultCode("Watch folder filename pattern")
+            new VCUtils.Throw.FaultExceptionWithFaultCode("Watch folder filename pattern")
                 .If(
                     Dropbox.FilenameGlob != null && Dropbox.FilenameGlob.Length > 512 ||
                     Dropbox.ExcludeFilenameGlob != null && Dropbox.ExcludeFilenameGlob.Length > 512,
                     "Filename pattern must be less than 512 characters long");
-            VCUtils.Throw.FaultExceptionWithFaultCode("Watch folder name")
+            new VCUtils.Throw.FaultExceptionWithFaultCode("Watch folder name")
                 .If(Dropbox.Name != null && Dropbox.Name.Length > 255, "Name must be less than 255 characters long");
             Dropbox.Status = DalleTra.WatchFolderStatus.enabled;
 
