@@ -107,8 +107,8 @@ namespace NHUtils {
             T placeholder = (T) Activator.CreateInstance(persistentType);
 
             if (classMetadata.HasIdentifierProperty) {
-                object idObject = classMetadata.GetIdentifier(persistentObject, EntityMode.Poco);
-                classMetadata.SetIdentifier(placeholder, idObject, EntityMode.Poco);
+                object idObject = classMetadata.GetIdentifier(persistentObject);
+                classMetadata.SetIdentifier(placeholder, idObject);
             }
 
             return placeholder;
