@@ -194,12 +194,12 @@ namespace DalleTra
         {
         }
         /// <summary>
-        /// Sets the parameter of an IDbCommand to the string value, truncated to <c>Length</c>.
+        /// Sets the parameter of a DbCommand to the string value, truncated to <c>Length</c>.
         /// </summary>
-        /// <param name="cmd">An IDbCommand object</param>
+        /// <param name="cmd">A DbCommand object</param>
         /// <param name="value">The string value</param>
         /// <param name="index">The index</param>
-        public override void Set(IDbCommand cmd, object value, int index)
+        public override void Set(System.Data.Common.DbCommand cmd, object value, int index, NHibernate.Engine.ISessionImplementor session)
         {
             // The cast throws on a non-string. A null value passes the cast but fails on Length,
             // so null strings are not supported by this type.
@@ -212,7 +212,7 @@ namespace DalleTra
                 s = s.Substring(0, Length);
             }
 
-            base.Set(cmd, s, index);
+            base.Set(cmd, s, index, session);
         }
     }
 

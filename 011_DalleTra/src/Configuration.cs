@@ -6,7 +6,7 @@ namespace DalleTra
     /// Every contract shares this namespace. Changing it on one type makes its elements
     /// unrecognised by a peer that still uses the old namespace.
     /// </summary>
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class ColorRangeTest
     {
         /// <summary>
@@ -19,7 +19,7 @@ namespace DalleTra
         [DataMember(Order = 1)]
         public bool RejectOnError;
     }
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class SubsamplingTest
     {
         [DataMember(Order = 0)]
@@ -29,7 +29,7 @@ namespace DalleTra
         [DataMember(Order = 2)]
         public bool RejectOnError;
     }
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class ComponentDepthTest
     {
         [DataMember(Order = 0)]
@@ -37,7 +37,7 @@ namespace DalleTra
         [DataMember(Order = 1)]
         public bool RejectOnError;
     }
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class MxfKeyTest
     {
         /// <summary>
@@ -53,7 +53,7 @@ namespace DalleTra
         [DataMember(Order = 3)]
         public bool RejectOnError;
     }      
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class AvcCodedContentKindTest
     {
         [DataMember(Order = 0)]
@@ -61,7 +61,7 @@ namespace DalleTra
         [DataMember(Order = 1)]
         public bool RejectOnError;
     }
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class AvcSpsPpsTest
     {
         /// <summary>
@@ -81,7 +81,7 @@ namespace DalleTra
         [DataMember(Order = 5)]
         public bool RejectOnError;
     }
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class SoundEssenceCodingTest
     {
         /// <summary>
@@ -94,7 +94,7 @@ namespace DalleTra
         [DataMember(Order = 1)]
         private bool RejectOnError;
     }
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class VideoDescriptorTest
     {
         /// <summary>
@@ -106,7 +106,7 @@ namespace DalleTra
         [DataMember(Order = 1)]
         private bool RejectOnError;
     }
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class VideoSubDescriptorTest
     {
         /// <summary>
@@ -123,11 +123,11 @@ namespace DalleTra
     /// Serialized as a list of "Rule" elements holding strings. An empty collection is written as
     /// an empty element, and a null reference leaves the element out.
     /// </summary>
-    [CollectionDataContract(ItemName = "Rule", Namespace = "http://www.mediaqc.example/services")]
+    [CollectionDataContract(ItemName = "Rule", Namespace = "http://www.quamero.com/services")]
     public class As11Rules : System.Collections.ObjectModel.Collection<string>
     {
     }
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class As11XProfileTest
     {
         /// <summary>
@@ -148,7 +148,7 @@ namespace DalleTra
         [DataMember(Order = 5)]
         public bool RejectOnError;
     }
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class VersionTest
     {
         [DataMember(Order = 0)]
@@ -160,7 +160,7 @@ namespace DalleTra
     /// One slot for each file-wrapper check, in the fixed order 0 through 67. A null slot is
     /// emitted as a nil element, so the check stays present in the XML but has no settings.
     /// </summary>
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class MxfTest
     {
         [DataMember(Order = 0)]
@@ -316,11 +316,11 @@ namespace DalleTra
     /// Items are written as "VideoTest" elements, so the element name differs from the class name
     /// VideoConfig.
     /// </summary>
-    [CollectionDataContract(ItemName = "VideoTest", Namespace = "http://www.mediaqc.example/services")]
+    [CollectionDataContract(ItemName = "VideoTest", Namespace = "http://www.quamero.com/services")]
 	public class VideoConfigs : System.Collections.ObjectModel.Collection<VideoConfig>
 	{
 	}
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class VideoConfig
 	{
         /// <summary>
@@ -416,11 +416,11 @@ namespace DalleTra
     /// <summary>
     /// Items are written as "AudioTest" elements, not "AudioConfig".
     /// </summary>
-    [CollectionDataContract(ItemName = "AudioTest", Namespace = "http://www.mediaqc.example/services")]
+    [CollectionDataContract(ItemName = "AudioTest", Namespace = "http://www.quamero.com/services")]
 	public class AudioConfigs : System.Collections.ObjectModel.Collection<AudioConfig>
 	{
 	}
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class AudioConfig
 	{
 	    [DataMember(IsRequired = false, Order = 0)]
@@ -516,7 +516,7 @@ namespace DalleTra
         public DualMonoDetectionTest DualMonoDetectionTest;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class LossOfChromaTest
     {
         /// <summary>
@@ -532,7 +532,7 @@ namespace DalleTra
         [DataMember(Order = 3)]
 		public bool RejectOnError;
 	};
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class ChromaLevelTest
     {
         /// <summary>
@@ -574,7 +574,7 @@ namespace DalleTra
         [DataMember(Order = 12)]
         public bool DoCorrection;
     };
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class RgbGamutTest
     {
         [DataMember(Order = 0)]
@@ -594,7 +594,7 @@ namespace DalleTra
         [DataMember(Order = 7)]
         public bool DoCorrection;
     }
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class BlackLevelTest
     {
         [DataMember(Order = 0)]
@@ -608,7 +608,7 @@ namespace DalleTra
         [DataMember(Order = 4)]
         public bool DoCorrection;
     }
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class SingleColorTest
     {
         /// <summary>

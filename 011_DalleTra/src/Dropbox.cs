@@ -85,7 +85,7 @@ namespace DalleTra
             )]
         public virtual WatchFolderStatus Status {
             get { return _status; }
-            // Any value other than Ok, Error or Warn, including one loaded from the database, is
+            // Any value other than Paused, Processing, Error or Warn, including one loaded from the database, is
             // stored as Error.
             set { _status = NormaliseWatchFolderStatus(value); }
         }
@@ -123,7 +123,7 @@ namespace DalleTra
         /// version 9 stylesheet for older clients.
         /// </summary>
         private static WatchFolderStatus NormaliseWatchFolderStatus(WatchFolderStatus s) {
-            return (s == WatchFolderStatus.Ok
+            return (s == WatchFolderStatus.Paused || s == WatchFolderStatus.Processing
                 || s == WatchFolderStatus.Error
                 || s == WatchFolderStatus.Warn
             ) ? s : WatchFolderStatus.Error;

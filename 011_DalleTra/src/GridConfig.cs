@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace DalleTra
 {
-    [DataContract( Namespace = "http://www.quamero.example/services" )]
+    [DataContract( Namespace = "http://www.quamero.com/services" )]
 	[ClassAttribute( Name = "GridConfig" )]
 	public class GridConfig
 	{
@@ -67,7 +67,7 @@ namespace DalleTra
             set; 
         }
 
-        [DataContractAttribute( Namespace = "http://www.quamero.example/services" )]
+        [DataContractAttribute( Namespace = "http://www.quamero.com/services" )]
         public enum HostStatus
         {
             [EnumMember]
@@ -82,7 +82,7 @@ namespace DalleTra
         /// Per-host runtime state sent to clients. It has no NHibernate attributes, so it is not
         /// stored with GridConfig.
         /// </summary>
-        [DataContractAttribute( Namespace = "http://www.quamero.example/services" )]
+        [DataContractAttribute( Namespace = "http://www.quamero.com/services" )]
         public class Status
         {
             // constructor

@@ -6,7 +6,7 @@ using NHibernate.Mapping.Attributes;
 namespace DalleTra
 {
 	
-	[DataContract( Namespace = "http://www.quamero.example/services" )]	
+	[DataContract( Namespace = "http://www.quamero.com/services" )]	
 	[ClassAttribute( Name = "GuiConfig" )]
 	public class GuiConfig
 	{

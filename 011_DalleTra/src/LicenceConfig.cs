@@ -5,7 +5,7 @@ using Microsoft.Win32;
 
 namespace DalleTra
 {
-    [DataContract( Namespace = "http://www.quamero.example/services" )]
+    [DataContract( Namespace = "http://www.quamero.com/services" )]
 	public class LicenceConfig
 	{
 		/// <summary>

@@ -12,7 +12,7 @@ namespace DalleTra
     /// contract, so every mapped member is virtual for lazy-loading proxies.
     /// </summary>
     [Class(Name = "TaskAlert")]
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class TaskAlert
     {
         [Id(0, Name = "Id")]
@@ -140,11 +140,11 @@ namespace DalleTra
     /// </summary>
     [CollectionDataContract(
         ItemName = "Alerts",
-        Namespace = "http://www.mediaqc.example/services"
+        Namespace = "http://www.quamero.com/services"
     )]
     public class TaskAlerts : Collection<TaskAlert> { }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class TaskMetadata
     {
         [DataMember]

@@ -7,7 +7,7 @@ using VCUtils;
 
 namespace DalleTra
 {
-    [DataContract( Namespace = "http://www.quamero.example/services" )]
+    [DataContract( Namespace = "http://www.quamero.com/services" )]
 	public class Report
 	{
         [DataMemberAttribute( Order = 0 )]

@@ -2,7 +2,7 @@ using System.Runtime.Serialization;
 
 namespace DalleTra
 {
-    [DataContractAttribute( Namespace = "http://www.quamero.example/services" )]
+    [DataContractAttribute( Namespace = "http://www.quamero.com/services" )]
     public class ReportStreamInfoResult
     {
         /// <summary>

@@ -5,7 +5,7 @@ using NHUtils;
 
 namespace DalleTra
 {
-    [DataContract( Namespace = "http://www.quamero.example/services" )]
+    [DataContract( Namespace = "http://www.quamero.com/services" )]
 	[ClassAttribute( Name = "Role", Table = "UserRole" )]
 	public class Role
 	{

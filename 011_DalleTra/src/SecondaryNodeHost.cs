@@ -3,7 +3,7 @@ using NHibernate.Mapping.Attributes;
 
 namespace DalleTra
 {
-    [DataContract( Namespace = "http://www.quamero.example/services" )]
+    [DataContract( Namespace = "http://www.quamero.com/services" )]
 	[ClassAttribute( Name = "SecondaryNodeHost", Table = "SecondaryNodeHosts" )]
 	public class SecondaryNodeHost
 	{

@@ -9,7 +9,7 @@ using NHUtils;
 
 namespace DalleTra
 {
-    [DataContract( Namespace = "http://www.quamero.example/services" )]
+    [DataContract( Namespace = "http://www.quamero.com/services" )]
 	[ClassAttribute( Name = "Setting" )]
 	public class Setting
 	{

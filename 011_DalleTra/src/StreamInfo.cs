@@ -5,9 +5,6 @@ namespace DalleTra
 
     using NHibernate.Mapping.Attributes;
 
-    using DalleTra.Component;
-    using DalleTra.Component.Data;
-    using DalleTra.Component.Components;
     using NHibernate;
     using System.Runtime.Serialization;
 

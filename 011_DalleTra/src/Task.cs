@@ -11,7 +11,7 @@ namespace DalleTra
     /// DataMember Order values fix the wire order. Renumbering them or changing the namespace
     /// breaks existing service clients.
     /// </summary>
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     [Class(Name = "Task")]
     public class Task
     {
@@ -482,7 +482,7 @@ namespace DalleTra
     /// <summary>
     /// Holds one page of tasks together with the page count, the matched count and the total count.
     /// </summary>
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class GetPagedResult
     {
         [DataMember(Order = 1)]
@@ -502,7 +502,7 @@ namespace DalleTra
     /// Stored in table VTimeStamp. The Id is not serialized, so it is lost when a Time is sent over
     /// the service.
     /// </summary>
-    [DataContract(Namespace="http://www.mediaqc.example/services")]
+    [DataContract(Namespace="http://www.quamero.com/services")]
     [Class(Name="Time", Table="VTimeStamp")]
     public class Time
     {
@@ -567,7 +567,7 @@ namespace DalleTra
     /// Abstract base for per-check measurement details. Each subclass is a joined table keyed by
     /// DetailParams_ID.
     /// </summary>
-    [DataContract(Namespace="http://www.mediaqc.example/services")]
+    [DataContract(Namespace="http://www.quamero.com/services")]
     [Class(Name="DetailParams", Abstract=true)]
     [KnownType("GetKnownTypes")]
     public abstract class DetailParams
@@ -600,7 +600,7 @@ namespace DalleTra
     /// Maps to columns BlankingLeft, BlankingTop, BlankingRight and BlankingBottom, which keeps the
     /// generic names off the table.
     /// </summary>
-    [DataContract(Namespace="http://www.mediaqc.example/services")]
+    [DataContract(Namespace="http://www.quamero.com/services")]
     [JoinedSubclass(Name="BlankingDetailParams", Extends="DetailParams")]
     [Key(Column="DetailParams_ID")]
     public class BlankingDetailParams : DetailParams
@@ -622,7 +622,7 @@ namespace DalleTra
         public virtual int Bottom { get; set; }
     }
 
-    [DataContract(Namespace="http://www.mediaqc.example/services")]
+    [DataContract(Namespace="http://www.quamero.com/services")]
     [JoinedSubclass(Name="LoudnessDetailParams", Extends="DetailParams")]
     [Key(Column="DetailParams_ID")]
     public class LoudnessDetailParams : DetailParams
@@ -632,7 +632,7 @@ namespace DalleTra
         public virtual double LoudnessDb { get; set; }
     }
 
-    [DataContract(Namespace="http://www.mediaqc.example/services")]
+    [DataContract(Namespace="http://www.quamero.com/services")]
     [JoinedSubclass(Name="PeakDetailParams", Extends="DetailParams")]
     [Key(Column="DetailParams_ID")]
     public class PeakDetailParams : DetailParams
@@ -642,7 +642,7 @@ namespace DalleTra
         public virtual double PeakDb { get; set; }
     }
 
-    [DataContract(Namespace="http://www.mediaqc.example/services")]
+    [DataContract(Namespace="http://www.quamero.com/services")]
     [JoinedSubclass(Name="RgbLevelDetailParams", Extends="DetailParams")]
     [Key(Column="DetailParams_ID")]
     public class RgbLevelDetailParams : DetailParams
@@ -672,7 +672,7 @@ namespace DalleTra
         public virtual int BMax { get; set; }
     }
 
-    [DataContract(Namespace="http://www.mediaqc.example/services")]
+    [DataContract(Namespace="http://www.quamero.com/services")]
     [JoinedSubclass(Name="ChromaLevelDetailParams", Extends="DetailParams")]
     [Key(Column="DetailParams_ID")]
     public class ChromaLevelDetailParams : DetailParams
@@ -702,7 +702,7 @@ namespace DalleTra
         public virtual int VMax { get; set; }
     }
 
-    [DataContract(Namespace="http://www.mediaqc.example/services")]
+    [DataContract(Namespace="http://www.quamero.com/services")]
     [JoinedSubclass(Name="BlackLevelDetailParams", Extends="DetailParams")]
     [Key(Column="DetailParams_ID")]
     public class BlackLevelDetailParams : DetailParams
@@ -719,7 +719,7 @@ namespace DalleTra
         public virtual double MeanViolation { get; set; }
     }
 
-    [DataContract(Namespace="http://www.mediaqc.example/services")]
+    [DataContract(Namespace="http://www.quamero.com/services")]
     [JoinedSubclass(Name="FieldOrderDetailParams", Extends="DetailParams")]
     [Key(Column="DetailParams_ID")]
     public class FieldOrderDetailParams : DetailParams
@@ -737,7 +737,7 @@ namespace DalleTra
         public virtual int ProgressiveFrames { get; set; }
     }
 
-    [DataContract(Namespace="http://www.mediaqc.example/services")]
+    [DataContract(Namespace="http://www.quamero.com/services")]
     [JoinedSubclass(Name="AudioPhaseDetailParams", Extends="DetailParams")]
     [Key(Column="DetailParams_ID")]
     public class AudioPhaseDetailParams : DetailParams
@@ -754,7 +754,7 @@ namespace DalleTra
         public virtual double Mean { get; set; }
     }
 
-    [DataContract(Namespace="http://www.mediaqc.example/services")]
+    [DataContract(Namespace="http://www.quamero.com/services")]
     [JoinedSubclass(Name="TestToneDetailParams", Extends="DetailParams")]
     [Key(Column="DetailParams_ID")]
     public class TestToneDetailParams : DetailParams
@@ -772,7 +772,7 @@ namespace DalleTra
         public virtual int Channel { get; set; }
     }
 
-    [DataContract(Namespace="http://www.mediaqc.example/services")]
+    [DataContract(Namespace="http://www.quamero.com/services")]
     [JoinedSubclass(Name="DialnormDetailParams", Extends="DetailParams")]
     [Key(Column="DetailParams_ID")]
     public class DialnormDetailParams : DetailParams

@@ -7,7 +7,7 @@ using NHibernate.Mapping.Attributes;
 namespace DalleTra
 {
     [CollectionDataContract(
-        Namespace = "http://www.mediaqc.example/services"
+        Namespace = "http://www.quamero.com/services"
     )]
 	public class Templates : Collection<Template>
 	{
@@ -15,7 +15,7 @@ namespace DalleTra
 		public Templates(IList<Template> from) : base(from) {}
 	}
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class TemplateRef
     {
         [DataMember(Order = 0)]
@@ -44,7 +44,7 @@ namespace DalleTra
         }
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class Template
     {
         /// <summary>
@@ -88,10 +88,10 @@ namespace DalleTra
         public Notes      UserNotes;
     }
 
-    [CollectionDataContract(Namespace = "http://www.mediaqc.example/services")]
+    [CollectionDataContract(Namespace = "http://www.quamero.com/services")]
     public class Notes : Collection<Note> {}
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class Note
     {
         [DataMember(Order = 0)]
@@ -106,7 +106,7 @@ namespace DalleTra
     /// Each member is an optional test. A null member is left out of the message, and templates
     /// that lack it still deserialize.
     /// </summary>
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class FileConfig
     {
         [DataMember(Order = 0, IsRequired = false)]
@@ -210,13 +210,13 @@ namespace DalleTra
         public AS02PackageConformanceTest AS02PackageConformanceTest;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class ImfConformanceTest
     {
         [DataMember(Order = 0)] public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class NetflixPhotonTest
     {
         [DataMember(Order = 0)] public bool RejectOnError;
@@ -226,7 +226,7 @@ namespace DalleTra
     /// Each OpN flag allows one operational pattern, and OpAtom is a separate flag. The
     /// OptionalFlag members hold a three-way choice rather than a plain yes/no.
     /// </summary>
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class OperationalPatternTest
     {
         [DataMember(Order = 0)] public bool Op1a;
@@ -256,7 +256,7 @@ namespace DalleTra
         [DataMember(Order = 15)] public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class KagSizeTest
     {
         /// <summary>
@@ -266,14 +266,14 @@ namespace DalleTra
         [DataMember(Order = 1)] public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class RunInTest
     {
         [DataMember(Order = 0)]       public long MaxBytes;
         [DataMember(Order = 1)] public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class PartitionStatusTest
     {
         [DataMember(Order = 0)]   public bool ClosedComplete;
@@ -284,42 +284,42 @@ namespace DalleTra
         [DataMember(Order = 5)]   public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class HeaderFillTest
     {
         [DataMember(Order = 0)]   public long FillBytes;
         [DataMember(Order = 1)]   public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class HeaderByteCountTest
     {
         [DataMember(Order = 0)]   public long HeaderBytes;
         [DataMember(Order = 1)]   public bool RejectOnError;
     }
 
-	[DataContract(Namespace = "http://www.mediaqc.example/services")]
+	[DataContract(Namespace = "http://www.quamero.com/services")]
 	public class ExtendedBoolValueTest
 	{
         [DataMember(Order = 0)]   public ExtendedBool Value;
         [DataMember(Order = 1)]   public bool RejectOnError;
     }
 
-	[DataContract(Namespace = "http://www.mediaqc.example/services")]
+	[DataContract(Namespace = "http://www.quamero.com/services")]
 	public class BoolValueTest
 	{
 		[DataMember(Order = 0)]   public bool Value;
 		[DataMember(Order = 1)]   public bool RejectOnError;
 	}
 
-	[DataContract(Namespace = "http://www.mediaqc.example/services")]
+	[DataContract(Namespace = "http://www.quamero.com/services")]
 	public class LongValueTest
 	{
 		[DataMember(Order = 0)]   public long Value;
 		[DataMember(Order = 1)]   public bool RejectOnError;
 	}
 
-	[DataContract(Namespace = "http://www.mediaqc.example/services")]
+	[DataContract(Namespace = "http://www.quamero.com/services")]
 	public class LongMinMaxTest
 	{
 		/// <summary>
@@ -331,13 +331,13 @@ namespace DalleTra
 		[DataMember(Order = 2)]   public bool RejectOnError;
 	}
 
-	[DataContract(Namespace = "http://www.mediaqc.example/services")]
+	[DataContract(Namespace = "http://www.quamero.com/services")]
 	public class RipPresentTest
 	{
 		[DataMember(Order = 0)]   public bool RejectOnError;
 	}
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class LocationTest
     {
         [DataMember(Order = 0)]         public MxfLocation Header;
@@ -353,14 +353,14 @@ namespace DalleTra
         [DataMember(Order = 6)] public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class WrappingTypeTest
     {
         [DataMember(Order = 0)]      public WrappingType Wrapping;
         [DataMember(Order = 1)] public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class IndexTableTest
     {
         /// <summary>
@@ -382,7 +382,7 @@ namespace DalleTra
         [DataMember(Order = 12)]     private bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class RatioTest
     {
         /// <summary>
@@ -394,21 +394,21 @@ namespace DalleTra
         [DataMember(Order = 2)]  private bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class PicFrameSizeTest
     {
         [DataMember(Order = 0)]   private string FrameSize;
         [DataMember(Order = 1)]      private bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class PictureEssenceCodingTest
     {
         [DataMember(Order = 0)]   private PictureEssenceCoding[] Codings;
         [DataMember(Order = 1)]   private bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class ReferenceLevelsTest
     {
         [DataMember(Order = 0)]   private int? BlackRef;
@@ -416,14 +416,14 @@ namespace DalleTra
         [DataMember(Order = 2)]  private bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class VideoLineMapTest
     {
         [DataMember(Order = 0)]   private string LineMaps;
         [DataMember(Order = 1)]  private bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class TimecodeTrackTest
     {
         [DataMember(Order = 0)]          public bool RequireContinuous;
@@ -431,21 +431,21 @@ namespace DalleTra
         [DataMember(Order = 2)]             public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class FieldDominanceTest
     {
         [DataMember(Order = 0)]                public MxfFieldDominance FirstField;
         [DataMember(Order = 1)]            public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class SignalStandardTest
     {
         [DataMember(Order = 0)]                   public int Standard;
         [DataMember(Order = 1)]            public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class PictureOffsetsTest
     {
         [DataMember(Order = 0)]         public int? StoredFTwo;
@@ -459,21 +459,21 @@ namespace DalleTra
         [DataMember(Order = 8)]              public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class ActiveFormatDescriptorTest
     {
         [DataMember(Order = 0)]        public string AllowedFormats;
         [DataMember(Order = 1)]        public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class ColorSitingTest
     {
         [DataMember(Order = 0)]                  public MxfColorSiting ColorSiting;
         [DataMember(Order = 1)]               public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.mediaqc.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class PaddingBitsTest
     {
         [DataMember(Order = 0)]               public int PaddingBits;

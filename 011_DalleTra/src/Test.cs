@@ -10,7 +10,7 @@ namespace DalleTra
     /// it exactly. Changing it on one side only makes the other side fail to match the elements,
     /// and members then deserialize as missing.
     /// </summary>
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
         public class BlackFrameTest
         {
             /// <summary>
@@ -111,7 +111,7 @@ namespace DalleTra
             public bool DoCorrection;
         }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class VideoSegmentDetectionTest
     {
         [DataMember(Order = 0)]
@@ -137,7 +137,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class FreezeFrameTest
     {
         [DataMember(Order = 0)]
@@ -198,7 +198,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class CaptionsTest
     {
         [DataMember(Order = 0)]
@@ -262,7 +262,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class LetterboxingTest
     {
         [DataMember(Order = 0)]
@@ -314,7 +314,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class BlankingTest
     {
         [DataMember(Order = 0)]
@@ -334,7 +334,7 @@ namespace DalleTra
         public bool TolerateNoisyBorders;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class BlockinessTest
     {
 
@@ -356,7 +356,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class DropoutTest
     {
         [DataMember(Order = 0)]
@@ -369,7 +369,7 @@ namespace DalleTra
         public bool DoCorrection;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class DigitalDropoutTest
     {
         /// <summary>
@@ -404,7 +404,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class StripeTest
     {
         [DataMember(Order = 0)]
@@ -417,7 +417,7 @@ namespace DalleTra
         public bool DoCorrection;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class CorruptFrameTest
     {
         [DataMember(Order = 0)]
@@ -430,7 +430,7 @@ namespace DalleTra
         public bool DoCorrection;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class FlashTest
     {
         /// <summary>
@@ -459,14 +459,14 @@ namespace DalleTra
         public bool DoCorrection;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class MediaOfflineTest
     {
         [DataMember(Order = 0)]
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class DeadPixelTest
     {
         [DataMember(Order = 0)]
@@ -476,7 +476,7 @@ namespace DalleTra
         public bool DoCorrection;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class ColorSpacePropertiesTest
     {
         /// <summary>
@@ -508,14 +508,14 @@ namespace DalleTra
         public bool DoCorrection;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class AS02PackageConformanceTest 
     { 
         [DataMember(Order = 0)]
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class ColourBarsTest
     {
         [DataMember(Order = 0)]
@@ -552,7 +552,7 @@ namespace DalleTra
         public bool DoCorrection;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class HdrTest
     {
         [DataMember(Order = 0)]
@@ -609,7 +609,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class SDRInHDRTest
     {
         /// <summary>
@@ -629,7 +629,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class HardingFPATest
     {
         [DataMember(Order = 0)]
@@ -643,7 +643,7 @@ namespace DalleTra
     }
 
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class FieldOrderTest
     {
         /// <summary>
@@ -670,7 +670,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class CadenceTest
     {
         [DataMember(Order = 0)]
@@ -695,14 +695,14 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class IgnoreVbiTest
     {
         [DataMember(Order = 0)]
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class ContainerTest
     {
         [DataMember(Order = 0)]
@@ -713,7 +713,7 @@ namespace DalleTra
     }
 
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class MxfOpTest
     {
         [DataMember(Order = 0)]
@@ -730,14 +730,14 @@ namespace DalleTra
     }
 
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class MOOVAtomTest
     {
         [DataMember(Order = 0)]
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class VideoCodecTest
     {
         /// <summary>
@@ -757,7 +757,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class MbaffTest
     {
         [DataMember(Order = 0)]
@@ -767,7 +767,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class CabacTest
     {
         [DataMember(Order = 0)]
@@ -777,7 +777,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class As11UkDppMetadataTest
     {
         [DataMember(Order = 0)]
@@ -787,14 +787,14 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class As11UkDppSyntaxTest
     {
         [DataMember(Order = 0)]
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class SpsPpsTest
     {
         [DataMember(Order = 0)]
@@ -802,21 +802,21 @@ namespace DalleTra
     }
 
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class ContainerEssenceConsistencyTest
     {
         [DataMember(Order = 0)]
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class SdtiTimecodeContinuityTest
     {
         [DataMember(Order = 0)]
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class TimecodeContinuityTest
     {
         [DataMember(Order = 0)]
@@ -826,14 +826,14 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class Smpte328DetectionTest
     {
         [DataMember(Order = 0)]
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class EnhancedSyntaxTest
     {
         [DataMember(Order = 0)]
@@ -846,7 +846,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class FramesizeTest
     {
         [DataMember(Order = 0)]
@@ -859,7 +859,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class ChromaSubsamplingTest
     {
         [DataMember(Order = 0)]
@@ -869,7 +869,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class TextStreamTest
     {
         [DataMember(Order = 0)]
@@ -886,7 +886,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class DropFrameTest
     {
         [DataMember(Order = 0)]
@@ -896,7 +896,7 @@ namespace DalleTra
         public bool RejectOnError;
     }
 
-    [DataContract(Namespace = "http://www.qc-services.example/services")]
+    [DataContract(Namespace = "http://www.quamero.com/services")]
     public class ForceColorSpaceTest
     {
         /// <summary>

@@ -425,11 +425,6 @@ public enum WrappingType {
     Warn = 8
  }
 
-/// <summary>
-/// Takes an XML document and returns a document; the signature does not say whether the input is
-/// changed in place or a new one is returned, so callers should use the return value.
-/// </summary>
-public delegate System.Xml.XmlDocument XmlTrans(System.Xml.XmlDocument d);
 
 }
 
