@@ -8,9 +8,9 @@ namespace SchemaGen
     {
         public static void createDb(string connectionstring)
         {
-            // Passing true as the second argument lets Firebird replace a database file already at
+            // Passing overwrite: true lets Firebird replace a database file already at
             // that path, so a fresh create wipes any existing data.
-            FirebirdSql.Data.FirebirdClient.FbConnection.CreateDatabase(connectionstring, true);
+            FirebirdSql.Data.FirebirdClient.FbConnection.CreateDatabase(connectionstring, overwrite: true);
         }
 
         public static bool dbExists(string connectionstring)

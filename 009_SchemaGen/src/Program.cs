@@ -10,6 +10,8 @@ using NHUtils;
 using VCUtils;
 using System.Security.Cryptography;
 using System.Text;
+using File = System.IO.File;
+using Environment = System.Environment;
 
 namespace SchemaGen
 {
@@ -117,7 +119,7 @@ namespace SchemaGen
             // A missing or unparsable version setting counts as version 0, so every step runs.
             try
             {
-                fromSchemaVersion = Int32.Parse(Setting.GetSetting(Setting.KEY_SCHEMA_VERSION));
+                fromSchemaVersion = Int32.Parse(Setting.GetSetting(Setting.SETTING_KEY_SCHEMA_VERSION));
             }
             catch { /* ignore */ }
             int toSchemaVersion = SCHEMA_VERSION;
@@ -145,7 +147,7 @@ namespace SchemaGen
                                 GuiConfig defGuiConf = new GuiConfig();
                                 guiConf.DropboxPollSeconds = defGuiConf.DropboxPollSeconds;
                                 work.session.Update(guiConf);
-                                Setting.SetSetting(Setting.KEY_REGISTERED_TO, guiConf.RegisteredTo);
+                                Setting.SetSetting(Setting.SETTING_KEY_REGISTERED_TO, guiConf.RegisteredTo);
                             }
 
                             // update type
@@ -217,7 +219,7 @@ namespace SchemaGen
             }
 
             // finally, update schema version field
-            Setting.SetSetting(Setting.KEY_SCHEMA_VERSION, SCHEMA_VERSION.ToString());
+            Setting.SetSetting(Setting.SETTING_KEY_SCHEMA_VERSION, SCHEMA_VERSION.ToString());
 
             Console.WriteLine("A schema upgrade was performed.");
         }
@@ -436,7 +438,7 @@ namespace SchemaGen
             }
 
             // MAKE SURE THIS IS THE LAST CONFIG ENTRY TO BE CREATED IN THE DATABASE
-            Setting.SetSetting(Setting.KEY_SCHEMA_VERSION, SCHEMA_VERSION.ToString());
+            Setting.SetSetting(Setting.SETTING_KEY_SCHEMA_VERSION, SCHEMA_VERSION.ToString());
         }
     }
 }
