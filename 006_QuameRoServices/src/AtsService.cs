@@ -84,7 +84,7 @@ namespace QuameRo.Services
 
                 TaskManager.ats.LastActiveAt(TaskId, null);
 
-                ats.Status = AtsStatus.EndTask;
+                ats.Status = AtsStatus.EndTaskCalled;
                 VCUtils.VCUtils.LogDebug("Status of TaskId {0} is {1}", TaskId, ats.Status);
 
                 _endTaskDeferredManager.EnqueueTaskForEnding(TaskId, endTask);
@@ -220,11 +220,11 @@ namespace QuameRo.Services
                         {
                             TaskAlert ta = new TaskAlert();
                             ta.Type = "PostProcess";
-                            ta.Level = DalleTra.AlertLevel.Information;
+                            ta.Level = DalleTra.AlertLevel.AlInfo;
                             ta.Detail = alertText;
                             task.AddAlert(ta);
                         }
-                        task.Status = TaskStatus.Finished;
+                        task.Status = TaskStatus.Complete;
                     }
                 }
             }

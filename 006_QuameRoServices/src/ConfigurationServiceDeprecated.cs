@@ -57,9 +57,9 @@ namespace QuameRo.Services
             DisplayDeprecatedWarning();
             if( !detail.HasValue )
             {
-                detail = DetailLevel.Extended;
+                detail = DetailLevel.Full;
             }
-            if( detail == DetailLevel.NameOnly )
+            if( detail == DetailLevel.IdNameOnly )
             {
                 // Use faster API list in case of only names.
                 var legacyTemplates = sas.ListTemplates();

@@ -5,6 +5,7 @@ using System.IO;
 using VCUtils;
 using VCUtils.JobManagement;
 using DalleTra;
+using File = System.IO.File;
 using System.Collections.Generic;
 using QuameRo.Services.Managers.Processes;
 

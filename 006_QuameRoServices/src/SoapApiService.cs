@@ -14,6 +14,7 @@ using System.Threading.Tasks;
 using FirebirdSql.Data.Services;
 using NHibernate;
 using NHibernate.Linq;
+using NHibernate.Util;
 using VCUtils;
 using QuameRo.Services.Managers;
 using QuameRo.Services.Managers.Grid;
@@ -21,6 +22,7 @@ using QuameRo.Services.Managers.Tasks;
 using QuameRo.Services.Managers.Templates;
 using QuameRo.Services.Repositories;
 using DalleTra;
+using File = System.IO.File;
 using DalleTra.Validation;
 using DefaultOrCustomType = DalleTra.DefaultOrCustomType;
 using HibernateUtils = NHUtils.NHibernateHelper;
@@ -251,7 +253,7 @@ namespace QuameRo.Services
                     "Filename pattern must be less than 512 characters long");
             new VCUtils.Throw.FaultExceptionWithFaultCode("Watch folder name")
                 .If(Dropbox.Name != null && Dropbox.Name.Length > 255, "Name must be less than 255 characters long");
-            Dropbox.Status = DalleTra.WatchFolderStatus.enabled;
+            Dropbox.Status = DalleTra.WatchFolderStatus.Processing;
 
             int newId;
             using (var u = new NHUtils.UnitOfWorkSerial())
@@ -317,10 +319,10 @@ namespace QuameRo.Services
                         DalleTra.Dropbox Dropbox = u.session.Get<DalleTra.Dropbox>(id);
                         if (Dropbox != null)
                         {
-                            if (Dropbox.Status == DalleTra.WatchFolderStatus.enabled ||
-                                Dropbox.Status == DalleTra.WatchFolderStatus.processing)
+                            if (Dropbox.Status == DalleTra.WatchFolderStatus.Processing ||
+                                Dropbox.Status == DalleTra.WatchFolderStatus.Processing)
                             {
-                                Dropbox.Status = DalleTra.WatchFolderStatus.disabled;
+                                Dropbox.Status = DalleTra.WatchFolderStatus.Paused;
                                 u.session.Update(Dropbox);
                                 DropboxWatcher.Pause(id);
                             }
@@ -352,9 +354,9 @@ namespace QuameRo.Services
                     using (var u = new NHUtils.UnitOfWorkSerial())
                     {
                         Dropbox = u.session.Get<DalleTra.Dropbox>(id);
-                        if (Dropbox != null && Dropbox.Status == DalleTra.WatchFolderStatus.disabled)
+                        if (Dropbox != null && Dropbox.Status == DalleTra.WatchFolderStatus.Paused)
                         {
-                            Dropbox.Status = DalleTra.WatchFolderStatus.enabled;
+                            Dropbox.Status = DalleTra.WatchFolderStatus.Processing;
                         }
                     }
 
@@ -712,7 +714,7 @@ namespace QuameRo.Services
                     tmpTest.Subsampling =
                         TemplateHelpers.chromaSubsamplingHelper.lookup(
                             ttask.StreamInfo.VideoStreams[0].ChromaSubsampling);
-                    if (tmpTest.Subsampling != ChromaSubsampling._auto)
+                    if (tmpTest.Subsampling != ChromaSubsampling.UnknownChromaSubsampling)
                     {
                         newTemplate.FileTests.ChromaSubsamplingTest = tmpTest;
                     }
@@ -861,7 +863,7 @@ namespace QuameRo.Services
                     FieldOrderTest tmpTest = new FieldOrderTest();
                     tmpTest.FlaggedFieldOrder =
                         TemplateHelpers.fieldOrderHelper.lookup(ttask.StreamInfo.VideoStreams[0].FieldOrder);
-                    if (tmpTest.FlaggedFieldOrder != FieldOrderType.no_flags)
+                    if (tmpTest.FlaggedFieldOrder != FieldOrderType.UnknownFieldOrder)
                     {
                         tmpTest.BasebandEnabled = true;
                         tmpTest.Simple = true;
@@ -1055,13 +1057,13 @@ namespace QuameRo.Services
             {
                 IQuery q = u.session.CreateQuery(TaskQuery);
 
-                q.SetEnum("processing", TaskStatus.processing);
-                q.SetEnum("postprocessing", TaskStatus.postprocessing);
+                q.SetEnum("processing", TaskStatus.Processing);
+                q.SetEnum("postprocessing", TaskStatus.PostProcessing);
 
                 foreach (DalleTra.Task t in q.List<DalleTra.Task>())
                 {
                     DalleTra.Utils.ClearTask(t);
-                    t.Status = TaskStatus.queued;
+                    t.Status = TaskStatus.Waiting;
                     t.TempOutputDir = _TempDir();
                     u.session.Update(t);
 
@@ -1077,7 +1079,7 @@ namespace QuameRo.Services
             {
                 IQuery q = u.session.CreateQuery(TaskQuery2);
 
-                q.SetEnum("waiting", TaskStatus.queued);
+                q.SetEnum("waiting", TaskStatus.Waiting);
 
                 foreach (DalleTra.Task t in q.List<DalleTra.Task>())
                 {
@@ -1184,9 +1186,9 @@ namespace QuameRo.Services
                         var time = DateTime.Now;
                         time = time.AddHours(-(hours ?? 0));
                         q.SetDateTime("date", time);
-                        q.SetEnum("complete", TaskStatus.complete);
+                        q.SetEnum("complete", TaskStatus.Complete);
                         countQ.SetDateTime("date", time);
-                        countQ.SetEnum("complete", TaskStatus.complete);
+                        countQ.SetEnum("complete", TaskStatus.Complete);
                     }
 
                     if (maxTasks != null)
@@ -1268,35 +1270,35 @@ namespace QuameRo.Services
 
                     var q = u.session.CreateQuery(query.ToString());
 
-                    q.SetEnum("status", TaskStatus.complete);
+                    q.SetEnum("status", TaskStatus.Complete);
 
                     if (Filter == ReportFilterType.QCFailed)
                     {
-                        var enums = new TaskCheckResult[] {TaskCheckResult.fail};
+                        var enums = new TaskCheckResult[] {TaskCheckResult.Reject};
                         q.SetParameterList("result", enums);
                     }
 
                     if (Filter == ReportFilterType.QCFailedAndWarnings)
                     {
-                        var enums = new TaskCheckResult[] {TaskCheckResult.conditional};
+                        var enums = new TaskCheckResult[] {TaskCheckResult.Warning};
                         q.SetParameterList("result", enums);
                     }
 
                     if (Filter == ReportFilterType.WarningsOnly)
                     {
-                        var enums = new TaskCheckResult[] {TaskCheckResult.pass};
+                        var enums = new TaskCheckResult[] {TaskCheckResult.Passed};
                         q.SetParameterList("result", enums);
                     }
 
                     if (Filter == ReportFilterType.PassAndWarnings)
                     {
-                        var enums = new TaskCheckResult[] {TaskCheckResult.fail, TaskCheckResult.conditional};
+                        var enums = new TaskCheckResult[] {TaskCheckResult.Reject, TaskCheckResult.Warning};
                         q.SetParameterList("result", enums);
                     }
 
                     if (Filter == ReportFilterType.WarningsAndCorrected)
                     {
-                        var enums = new TaskCheckResult[] {TaskCheckResult.pass, TaskCheckResult.conditional};
+                        var enums = new TaskCheckResult[] {TaskCheckResult.Passed, TaskCheckResult.Warning};
                         q.SetParameterList("result", enums);
                     }
 
@@ -1349,7 +1351,7 @@ namespace QuameRo.Services
         {
             using (var trace = new VCUtils.Instrument())
             {
-                var taskStatus = new[] {TaskStatus.queued, TaskStatus.processing};
+                var taskStatus = new[] {TaskStatus.Waiting, TaskStatus.Processing};
                 // Submitted tasks!
                 var submittedTasks = _taskRepository.GetCountOfTasksWithStatus(taskStatus);
 
@@ -1406,7 +1408,7 @@ namespace QuameRo.Services
 
         public void Stop(int[] taskIds)
         {
-            Stop(taskIds, AtsStatus.canceled);
+            Stop(taskIds, AtsStatus.StoppedByUser);
         }
 
         public void Stop(int[] taskIds, AtsStatus atsStatus)
@@ -1464,14 +1466,14 @@ namespace QuameRo.Services
                     }
                     else if ((queuedTask = TaskManager.GetQueuedTask(id)) != null)
                     {
-                        queuedTask.Status = TaskStatus.complete;
+                        queuedTask.Status = TaskStatus.Complete;
                     }
 
                     // If it's not complete yet, fail the task
-                    if (t.Status != TaskStatus.complete)
+                    if (t.Status != TaskStatus.Complete)
                     {
                         string reason;
-                        if (tmp != null && tmp.Status == AtsStatus.inactive)
+                        if (tmp != null && tmp.Status == AtsStatus.StoppedDueToInactivity)
                         {
                             int timeout = GetInstance().GetGuiConfig().TaskInactiveMinutes;
                             reason =
@@ -1527,7 +1529,7 @@ namespace QuameRo.Services
                 DalleTra.Task tmp2;
                 if ((tmp = TaskManager.ats.Get(id)) != null)
                 {
-                    tmp.Status = AtsStatus.canceled;
+                    tmp.Status = AtsStatus.StoppedByUser;
 
                     RemoteServiceClient rs =
                         new RemoteServiceClient(new BasicHttpBinding(),
@@ -1549,7 +1551,7 @@ namespace QuameRo.Services
                 }
                 else if ((tmp2 = TaskManager.GetQueuedTask(id)) != null)
                 {
-                    tmp2.Status = TaskStatus.complete;
+                    tmp2.Status = TaskStatus.Complete;
                 }
 
                 u.session.Delete(t);
@@ -1629,7 +1631,7 @@ namespace QuameRo.Services
                     foreach (var taskId in result.TaskIds)
                     {
                         result.CancelSource.Token.ThrowIfCancellationRequested();
-                        if (StopTask(taskId, AtsStatus.canceled, pendingRemoves))
+                        if (StopTask(taskId, AtsStatus.StoppedByUser, pendingRemoves))
                         {
                             result.Operated++;
                         }
@@ -1904,8 +1906,8 @@ namespace QuameRo.Services
                     newTask.Filename = Filename;
                     newTask.TemplateId = t.Id;
                     newTask.Template = t.Name;
-                    newTask.CheckResult = TaskCheckResult.pass;
-                    newTask.Status = TaskStatus.queued;
+                    newTask.CheckResult = TaskCheckResult.Passed;
+                    newTask.Status = TaskStatus.Waiting;
                     newTask.FileSourceType = type;
                     newTask.Priority = t.OutputOptions.Priority;
                     newTask.TempOutputDir = _TempDir();
@@ -1925,7 +1927,7 @@ namespace QuameRo.Services
             var config = GetInstance().GetGuiConfig();
 
             return Path.Combine(
-                String.IsNullOrEmpty(config.TempOutputDir) || config.TempOutputDirDefaultOrCustom == DefaultOrCustomType._default
+                String.IsNullOrEmpty(config.TempOutputDir) || config.TempOutputDirDefaultOrCustom == DefaultOrCustomType.Default
                     ? Path.GetTempPath()
                     : config.TempOutputDir,
                 Path.GetRandomFileName()
@@ -2179,7 +2181,7 @@ namespace QuameRo.Services
 
             switch (reportXslFileDefaultOrCustom)
             {
-                case DefaultOrCustomType.custom:
+                case DefaultOrCustomType.Custom:
                     if (reportXslFile == null || reportXslFile.Length == 0)
                     {
                         throw new FaultException(
@@ -2190,7 +2192,7 @@ namespace QuameRo.Services
                     result = reportXslFile;
 
                     break;
-                case DefaultOrCustomType.chooseInProfile:
+                case DefaultOrCustomType.Template:
 
                     // take the xsl from the first template found
                     foreach (var task in tasks)
@@ -2207,7 +2209,7 @@ namespace QuameRo.Services
                         if (template != null)
                         {
                             ReportOptionsType options = template.ReportOptions;
-                            if (options.ReportXslFileDefaultOrCustom == DefaultOrCustomType.custom)
+                            if (options.ReportXslFileDefaultOrCustom == DefaultOrCustomType.Custom)
                             {
                                 result = options.ReportXslFile;
                             }
@@ -2222,15 +2224,15 @@ namespace QuameRo.Services
                     }
 
                     if (reportConfig != null &&
-                        reportConfig.ReportXslFileDefaultOrCustom == DefaultOrCustomType.custom)
+                        reportConfig.ReportXslFileDefaultOrCustom == DefaultOrCustomType.Custom)
                     {
                         result = GetReportConfig().ReportXslFile;
                     }
 
                     break;
-                case DefaultOrCustomType._default:
+                case DefaultOrCustomType.Default:
                     if (reportConfig != null &&
-                        reportConfig.ReportXslFileDefaultOrCustom == DefaultOrCustomType.custom)
+                        reportConfig.ReportXslFileDefaultOrCustom == DefaultOrCustomType.Custom)
                     {
                         result = GetReportConfig().ReportXslFile;
                     }
@@ -2325,8 +2327,8 @@ namespace QuameRo.Services
                 string date = DateTime.Now.ToString("u");
                 date = date.Remove(date.Length - 1);
                 string accumulate = "";
-                string oldRes = oldResult == TaskCheckResult.fatal ? "Stopped" : oldResult.ToString();
-                string newRes = NewResult == TaskCheckResult.fatal ? "Stopped" : NewResult.ToString();
+                string oldRes = oldResult == TaskCheckResult.Failed ? "Stopped" : oldResult.ToString();
+                string newRes = NewResult == TaskCheckResult.Failed ? "Stopped" : NewResult.ToString();
 
                 // Add a comment if there is one
                 if (!String.IsNullOrEmpty(ReviewComments))
@@ -2451,7 +2453,7 @@ namespace QuameRo.Services
 
                 tmp.TaskAlerts[alertInd].ReviewAudit = (accumulate == "" ? null : accumulate);
 
-                AlertLevel highestLevel = AlertLevel.info;
+                AlertLevel highestLevel = AlertLevel.AlInfo;
                 foreach (var alert in tmp.TaskAlerts)
                 {
                     if (alert.Level > highestLevel)
@@ -2507,17 +2509,17 @@ namespace QuameRo.Services
 
             switch (r.Status)
             {
-                case AtsStatus.error:
-                    r.Status = AtsStatus.finished;
+                case AtsStatus.EndTaskCalled:
+                    r.Status = AtsStatus.StoppedNormally;
                     VCUtils.VCUtils.LogDebug("In reaper, calling exit event to trigger endtaskdeferred");
                     _endTaskDeferredManager.EndTask(r.TaskId);
                     break;
 
-                case AtsStatus.canceled:
+                case AtsStatus.StoppedByUser:
                     VCUtils.VCUtils.LogDebug("In reaper, was stopped by user");
                     break;
 
-                case AtsStatus.remove:
+                case AtsStatus.StoppedByStreamInfoHandler:
                     using (var u = new NHUtils.UnitOfWorkSerial())
                     {
                         Task t = u.session.Get<Task>(r.TaskId);

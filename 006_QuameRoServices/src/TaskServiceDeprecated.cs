@@ -51,7 +51,7 @@ namespace QuameRo.Services
         public IList<Task> Get( int? hours )
         {
             DisplayDeprecatedWarning();
-            return sas.GetTasks( hours );
+            return sas.GetTasks( hours, null );
         }
 
         public IList<Task> GetTasksFiltered( DalleTra.ReportFilterType Filter, DateTime? Start, DateTime? End, int[] TemplateIds )

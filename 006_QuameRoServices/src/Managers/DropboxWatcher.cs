@@ -5,7 +5,9 @@ using System.Linq;
 using System.Threading;
 using System.Text.RegularExpressions;
 using NHibernate.Linq;
+using NHibernate.Util;
 using DalleTra;
+using File = System.IO.File;
 using System.Xml;
 
 namespace QuameRo.Services.Managers
@@ -136,7 +138,7 @@ namespace QuameRo.Services.Managers
                 else
                 {
                     //We don't want to restart a watcher that has an error - it will keep processing the same files
-                    if (db.Status == WatchFolderStatus.WatchFolderStatusError)
+                    if (db.Status == WatchFolderStatus.Error)
                     {
                         VCUtils.VCUtils.LogError("Watcher not starting - refusing to start db id {0} with status Error", db.Id);
                         StatusDetails = "Watch Folder with status 'Error' not restarted.";
@@ -149,7 +151,7 @@ namespace QuameRo.Services.Managers
                 Filesizes = new Dictionary<string, FilesizeEntry>();
                 SeenFileHashes = new HashSet<SeenFile>();
                 // The thread starts even when paused; it just idles until Resume clears the flag.
-                IsPaused = db.Status == WatchFolderStatus.WatchFolderStatusPaused;
+                IsPaused = db.Status == WatchFolderStatus.Paused;
 
                 Watcher = new Thread(WatcherMethod);
                 Watcher.Start();
@@ -158,7 +160,7 @@ namespace QuameRo.Services.Managers
             {
                 VCUtils.VCUtils.LogError("Watcher not starting for directory {0}, failed with exception {1}",
                     db.Directory, x);
-                MarkAs(WatchFolderStatus.WatchFolderStatusError);
+                MarkAs(WatchFolderStatus.Error);
                 StatusDetails = string.Format("Failed to start Watch Folder: {0}", x.Message);
             }
         }
@@ -183,7 +185,7 @@ namespace QuameRo.Services.Managers
             IsPaused = false;
             if (!Directory.Exists(Dropbox_inst.Directory))
             {
-                MarkAs(WatchFolderStatus.WatchFolderStatusError);
+                MarkAs(WatchFolderStatus.Error);
                 StatusDetails = "Watch Folder directory does not exist on filesystem.";
                 VCUtils.VCUtils.LogError(@"Watch Folder directory does not exist on filesystem.");
                 return false;
@@ -438,12 +440,12 @@ namespace QuameRo.Services.Managers
                     {
                         bool allStable = ProcessStableFiles(newFiles);
                         MarkAs(allStable
-                            ? WatchFolderStatus.WatchFolderStatusActive
-                            : WatchFolderStatus.WatchFolderStatusFilesPending);
+                            ? WatchFolderStatus.Processing
+                            : WatchFolderStatus.Processing);
                     }
                     else
                     {
-                        MarkAs(WatchFolderStatus.WatchFolderStatusError);
+                        MarkAs(WatchFolderStatus.Error);
                     }
 
                     DateTime end = DateTime.Now;

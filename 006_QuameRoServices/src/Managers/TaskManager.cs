@@ -9,7 +9,6 @@ using System.ServiceModel.Channels;
 using System.Threading;
 using System.Linq;
 using System.Text.RegularExpressions;
-using RemoteClientNet;
 using System.ServiceModel.Description;
 using QuameRo.Services.Models;
 using QuameRo.Services.Models.Events;
@@ -63,7 +62,7 @@ namespace QuameRo.Services.Managers
             {
                 List<int> killMeTaskIds = null;
 
-                foreach (Task task in _taskRepository.GetTasksWithStatus(TaskStatus.Started))
+                foreach (Task task in _taskRepository.GetTasksWithStatus(TaskStatus.Processing))
                 {
                     var ats = _ats.Get(task.Id);
                     // Started tasks with no Ats entry on this server are skipped; their inactivity
@@ -83,7 +82,7 @@ namespace QuameRo.Services.Managers
                 }
 
                 if (killMeTaskIds != null)
-                    SoapApiService.GetInstance().Stop(killMeTaskIds.ToArray(), AtsStatus.KILLED);
+                    SoapApiService.GetInstance().Stop(killMeTaskIds.ToArray(), AtsStatus.StoppedDueToInactivity);
 
             }, null, TimeSpan.FromSeconds(0), TimeSpan.FromSeconds(10));
         }
@@ -177,7 +176,7 @@ namespace QuameRo.Services.Managers
             {
                 // blocks if there's still an ats for this task id, waits for it to be removed
                 // this is needed for a task being killed and requeued for the carry on option
-                t.Status = TaskStatus.Unknown; // flag that it can be started again when it pops off the queue.
+                t.Status = TaskStatus.Waiting; // flag that it can be started again when it pops off the queue.
                 var old_ats = ats.Get(t.Id);
                 if (old_ats != null)
                 {
@@ -462,7 +461,7 @@ namespace QuameRo.Services.Managers
 
             switch (endTask.Task)
             {
-                case AtsExitStatus.SUCCESS:
+                case AtsExitStatus.TaskCompleted:
 
                     t.Corrected = endTask.Corrections != 0;
                     endTaskProcessingResult.Corrected = t.Corrected;
@@ -485,35 +484,35 @@ namespace QuameRo.Services.Managers
                     if (endTaskProcessingResult.IsFileMovingRequired())
                     {
                         // Moving takes precedence over post-processing when choosing the status.
-                        endTaskProcessingResult.Status = Models.TaskStatus.Moving; // Bit of a hack at present. If we're moving something and we've post procceses, the status will be wrong.
+                        endTaskProcessingResult.Status = TaskStatus.MovingFiles; // Bit of a hack at present. If we're moving something and we've post procceses, the status will be wrong.
                     }
                     else if (!endTaskProcessingResult.IsPostProcessingRequired())
                     {
-                        endTaskProcessingResult.Status = Models.TaskStatus.Ended; // If we are not moving or post processing, the task is ended.
+                        endTaskProcessingResult.Status = TaskStatus.Complete; // If we are not moving or post processing, the task is ended.
                     }
                     else
                     {
-                        endTaskProcessingResult.Status = Models.TaskStatus.Processing;
+                        endTaskProcessingResult.Status = TaskStatus.Processing;
                     }
 
                     break;
 
-                case AtsExitStatus.FAILURE:
-                    endTaskProcessingResult.Status = Models.TaskStatus.Ended;
-                    endTaskProcessingResult.CheckResult = TaskCheckResult.Unknown;
+                case AtsExitStatus.TaskFailed:
+                    endTaskProcessingResult.Status = TaskStatus.Complete;
+                    endTaskProcessingResult.CheckResult = TaskCheckResult.Failed;
                     break;
 
                 // Licensing exits set only a failure message; the status is left for the caller to
                 // decide.
-                case AtsExitStatus.NOLICENSE:
+                case AtsExitStatus.TaskLicenceError:
                     endTaskProcessingResult.FailureMessage = "There was a problem processing this file due to a licensing error.";
                     break;
 
-                case AtsExitStatus.TRIALEXPIRED:
+                case AtsExitStatus.TaskLicenceOptionError:
                     endTaskProcessingResult.FailureMessage = "The codec needed to process this file is not licensed.";
                     break;
 
-                case AtsExitStatus.SHUTDOWN:
+                case AtsExitStatus.TaskConcurrencyLimit:
                     endTaskProcessingResult.RequeueRequired = true;
                     endTaskProcessingResult.Abort = true;
                     return endTaskProcessingResult;
@@ -544,33 +543,33 @@ namespace QuameRo.Services.Managers
                 {
                     case ReportFilterType.None:
                         return;
-                    case ReportFilterType.Pass:
+                    case ReportFilterType.PassAndWarnings:
                         // Pass also includes Warning and None results.
-                        if (t.CheckResult != TaskCheckResult.Pass
+                        if (t.CheckResult != TaskCheckResult.Passed
                             && t.CheckResult != TaskCheckResult.Warning
-                            && t.CheckResult != TaskCheckResult.None)
+                            && t.CheckResult != TaskCheckResult.Passed)
                                 return;
                         break;
-                    case ReportFilterType.Warning:
+                    case ReportFilterType.WarningsOnly:
                         if (t.CheckResult != TaskCheckResult.Warning) return;
                         break;
-                    case ReportFilterType.Fail:
-                        if (t.CheckResult != TaskCheckResult.Fail) return;
+                    case ReportFilterType.QCFailed:
+                        if (t.CheckResult != TaskCheckResult.Reject) return;
                         break;
                     case ReportFilterType.Corrected:
                         // Corrected checks the result value; CorrectedLazy below checks only the
                         // Corrected flag, whatever the result.
-                        if (t.CheckResult != TaskCheckResult.Corrected
-                            && t.CheckResult != TaskCheckResult.None)
+                        if (t.CheckResult != TaskCheckResult.Reject
+                            && t.CheckResult != TaskCheckResult.Passed)
                                 return;
                         break;
-                    case ReportFilterType.CorrectedLazy:
+                    case ReportFilterType.CorrectedOnly:
                         if (!t.Corrected) return;
                         break;
                     // Rejected covers both Fail and Corrected results.
                     case ReportFilterType.Rejected:
-                        if (t.CheckResult != TaskCheckResult.Corrected
-                            && t.CheckResult != TaskCheckResult.Fail)
+                        if (t.CheckResult != TaskCheckResult.Reject
+                            && t.CheckResult != TaskCheckResult.Reject)
                                 return;
                         break;
                 }
@@ -631,7 +630,7 @@ namespace QuameRo.Services.Managers
                 {
                     _taskRepository.SaveChanges(t.Id, persistedTask =>
                     {
-                        persistedTask.AddAlert(new TaskAlert { Type = "System", Level = AlertLevel.Warning, Detail = string.Format("Unable to auto generate report:{0}{1}", Environment.NewLine, string.Join(Environment.NewLine, warnings.ToArray())) });
+                        persistedTask.AddAlert(new TaskAlert { Type = "System", Level = AlertLevel.AlWarning, Detail = string.Format("Unable to auto generate report:{0}{1}", Environment.NewLine, string.Join(Environment.NewLine, warnings.ToArray())) });
                     });
                 }
 
@@ -674,7 +673,7 @@ namespace QuameRo.Services.Managers
             {
                 _taskRepository.SaveChanges(t.Id, persistedTask =>
                 {
-                    persistedTask.AddAlert(new TaskAlert { Type = "System", Level = AlertLevel.Warning, Detail = ex.Message });
+                    persistedTask.AddAlert(new TaskAlert { Type = "System", Level = AlertLevel.AlWarning, Detail = ex.Message });
                 });
             }
         }
@@ -709,14 +708,14 @@ namespace QuameRo.Services.Managers
 
             switch (taskCheckResult)
             {
-                case TaskCheckResult.Fail:
+                case TaskCheckResult.Reject:
                     if (templateOutputOptions.RejectInputMove)
                     {
                         SetFinalInputFile("On Reject", templateOutputOptions.RejectInputDirectory, filename, endTaskProcessingResult);
                     }
                     break;
 
-                case TaskCheckResult.Pass:
+                case TaskCheckResult.Passed:
                     if (templateOutputOptions.PassInputMove)
                     {
                         SetFinalInputFile("On Pass", templateOutputOptions.PassInputDirectory, filename, endTaskProcessingResult);
@@ -786,17 +785,17 @@ namespace QuameRo.Services.Managers
                 // an empty date-time, so the default suffix below also stays null.
                 switch (endTask.Corrections)
                 {
-                    case CorrectionType.Audio:
+                    case CorrectionType.CtAudio:
                         suffix = templateOutputOptions.AudioCorrectedSuffix;
                         defSuffix = "_audcorr";
                         dateTimeSuffix = GetFormattedDateTimeSuffix(timestampForOutputFiles, templateOutputOptions.AudioCorrectedDate, templateOutputOptions.AudioCorrectedTime);
                         break;
-                    case CorrectionType.Video:
+                    case CorrectionType.CtVideo:
                         suffix = templateOutputOptions.VideoCorrectedSuffix;
                         defSuffix = "_vidcorr";
                         dateTimeSuffix = GetFormattedDateTimeSuffix(timestampForOutputFiles, templateOutputOptions.VideoCorrectedDate, templateOutputOptions.VideoCorrectedTime);
                         break;
-                    case CorrectionType.Both:
+                    case CorrectionType.CtBoth:
                         suffix = templateOutputOptions.BothCorrectedSuffix;
                         defSuffix = "_vidaudcorr";
                         dateTimeSuffix = GetFormattedDateTimeSuffix(timestampForOutputFiles, templateOutputOptions.BothCorrectedDate, templateOutputOptions.BothCorrectedTime);
@@ -814,7 +813,7 @@ namespace QuameRo.Services.Managers
                 // no corrections
                 moveTo = inputFileDir; // input dir
                                        // reject..
-                if (taskCheckResult == TaskCheckResult.Fail)
+                if (taskCheckResult == TaskCheckResult.Reject)
                 {
                     if (templateOutputOptions.AlwaysOutputRejectMove)
                         moveTo = GetDestinationOutputFileDirectory("On input file Reject",
@@ -1027,17 +1026,17 @@ namespace QuameRo.Services.Managers
                     {
                         _remoteServiceProxy.MoveFileRemote(actualSource, actualDestination, node);
                         moveFilesResult.MovedFilename = actualSource;
-                        moveFilesResult.AddSystemAlert(AlertLevel.Information, "Input file was successfully moved to {0}", actualDestination);
+                        moveFilesResult.AddSystemAlert(AlertLevel.AlInfo, "Input file was successfully moved to {0}", actualDestination);
                     }
                     catch (Exception ex)
                     {
-                        moveFilesResult.AddSystemAlert(AlertLevel.Warning, "Failed to move input file from {0} to {1}: {2}", actualSource, taskInputFileDestination, ex.Message);
+                        moveFilesResult.AddSystemAlert(AlertLevel.AlWarning, "Failed to move input file from {0} to {1}: {2}", actualSource, taskInputFileDestination, ex.Message);
                         VCUtils.VCUtils.LogError("Failed to move input file from {0} to {1}: {2}", taskInputFileSource, taskInputFileDestination, ex);
                     }
                 }
                 else
                 {
-                    moveFilesResult.AddSystemAlert(AlertLevel.Warning, "Not moving {0} as it has external references.", taskInputFileSource);
+                    moveFilesResult.AddSystemAlert(AlertLevel.AlWarning, "Not moving {0} as it has external references.", taskInputFileSource);
                 }
             }
 
@@ -1073,7 +1072,7 @@ namespace QuameRo.Services.Managers
                         }
                         catch (Exception ex)
                         {
-                            moveFilesResult.AddSystemAlert(AlertLevel.Warning, "Failed to move output file from {0} to {1}: {2}", fs, fd, ex.Message);
+                            moveFilesResult.AddSystemAlert(AlertLevel.AlWarning, "Failed to move output file from {0} to {1}: {2}", fs, fd, ex.Message);
                             VCUtils.VCUtils.LogError("Failed to move input file from {0} to {1}: {2}", fs, fd, ex);
 
                             try
@@ -1119,7 +1118,7 @@ namespace QuameRo.Services.Managers
         /// </summary>
         internal static TaskConfig StartTask(Task t, Template te)
         {
-            t.Status    = TaskStatus.Started;
+            t.Status    = TaskStatus.Processing;
             t.StartedDate = DateTime.Now;
             TaskConfig cfg = new TaskConfig();
 
@@ -1280,7 +1279,7 @@ namespace QuameRo.Services.Managers
                             lock (_taskQueueLock)
                             {
                                 // remove cancelled or restarted tasks
-                                while (taskQueue.Any() && taskQueue.Peek().Status != TaskStatus.Unknown)
+                                while (taskQueue.Any() && taskQueue.Peek().Status != TaskStatus.Waiting)
                                 {
                                     taskQueue.Dequeue();
                                 }
@@ -1342,7 +1341,7 @@ namespace QuameRo.Services.Managers
                                 // tight loop.
                                 _taskRepository.SaveChanges(task.Id, persistedTask =>
                                 {
-                                    persistedTask.FailTask(String.Format("Failed to start task: {0}", ex.Message));
+                                    DalleTra.Utils.FailTask(persistedTask, String.Format("Failed to start task: {0}", ex.Message));
                                 });
                             }
                         }

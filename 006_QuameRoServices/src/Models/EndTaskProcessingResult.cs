@@ -1,4 +1,3 @@
-using QuameRo.Utilities;
 using System;
 using System.Collections.Generic;
 using DalleTra;
@@ -147,7 +146,7 @@ namespace QuameRo.Services.Models {
         /// throws.
         /// </summary>
         internal void AddSystemWarningAlert(string detailFormat, params object[] args) {
-            RequiredAlerts.Add(new TaskAlert() { Type = "System", Level = AlertLevel.WARNING, Detail = String.Format(detailFormat, args) });
+            RequiredAlerts.Add(new TaskAlert() { Type = "System", Level = AlertLevel.AlWarning, Detail = String.Format(detailFormat, args) });
         }
 
         /// <summary>

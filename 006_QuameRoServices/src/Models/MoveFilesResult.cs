@@ -1,4 +1,3 @@
-using QuameRo.Utilities;
 using System;
 using System.Collections.Generic;
 using DalleTra;

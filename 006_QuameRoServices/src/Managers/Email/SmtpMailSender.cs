@@ -17,7 +17,7 @@ namespace QuameRo.Services.Managers.Email
 
             // The credential type's name is used as the authentication scheme when looking up the
             // credential.
-            if (config.EmailServerCredentialsType != CredentialsType.CT_NONE)
+            if (config.EmailServerCredentialsType != CredentialsType.None)
             {
                 CredentialCache cache = new CredentialCache();
                 cache.Add(config.EmailServerHost, port, config.EmailServerCredentialsType.ToString(), new NetworkCredential(config.EmailServerCredentialsUsername, config.EmailServerCredentialsPassword));

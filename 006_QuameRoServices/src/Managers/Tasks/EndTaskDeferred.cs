@@ -90,7 +90,7 @@ namespace QuameRo.Services.Managers.Tasks
             var reportConfig = SoapApiService.GetInstance().GetReportConfig();
             // The report works on an unproxied copy so that lazy NHibernate proxies are not
             // touched outside their session.
-            var snapshot = NHibernateProxyUtils.UnproxyObjectTree(task, NHibernateHelper.GetSessionFactory());
+            var snapshot = NHibernateProxyUtils.UnproxyObjectTree(task, NHibernateHelper.GetSessionFactory(), 99);
             TaskManager.EndTaskDoReport(task, snapshot, template, reportConfig);
             _taskRepository.SaveChanges(_taskId, endTaskProcessingResult.ApplyTo);
             

@@ -13,15 +13,10 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Xsl;
 using DalleTra;
-using QuameRo.Interfaces;
-using QuameRo.Services.Data;
+using File = System.IO.File;
 using VCUtils;
-using DalleTra.Interfaces;
-using QuameRo.Services.Corrections;
 using System.Management;
 using System.Net.NetworkInformation;
-using DalleTra.Managers;
-using DalleTra.Data;
 using System.Text.RegularExpressions;
 
 namespace QuameRo.Services.Managers.Templates
@@ -1765,7 +1760,7 @@ namespace QuameRo.Services.Managers.Templates
                 NoneCorrectedDate = true,
                 NoneCorrectedTime = true,
                 EncodeOptions = EncodeOptionsType.ReEncode,
-                CorrectionAlgorithm = CorrectionAlgorithm.Standard,
+                CorrectionAlgorithm = CorrectionAlgorithm.Patent,
                 JoinMonoInput = true
             };
 
