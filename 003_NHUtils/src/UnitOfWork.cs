@@ -25,6 +25,7 @@ namespace NHUtils {
         public UnitOfWork() {
             // Wraps one transaction; the whole body of the using block commits together when it is
             // disposed.
+            UnitOfWorkSerial.m.WaitOne();
             session = NHibernateHelper.GetCurrentSession();
             tx = session.BeginTransaction();
 
@@ -46,6 +47,7 @@ namespace NHUtils {
 
             // close and get rid of this session object
             NHibernateHelper.CloseSession();
+            UnitOfWorkSerial.m.ReleaseMutex();
         }
     }
 }

@@ -19,6 +19,7 @@ namespace NHUtils {
         public UnitOfWorkNoTransaction() {
             // No transaction is opened, so each statement runs on its own as the database and
             // driver decide; closing the session is the only cleanup.
+            UnitOfWorkSerial.m.WaitOne();
             session = NHibernateHelper.GetCurrentSession();
         }
 
@@ -29,6 +30,7 @@ namespace NHUtils {
         public void Dispose() {
             // close and get rid of this session object
             NHibernateHelper.CloseSession();
+            UnitOfWorkSerial.m.ReleaseMutex();
         }
     }
 }

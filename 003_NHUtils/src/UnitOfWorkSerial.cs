@@ -12,9 +12,10 @@ namespace NHUtils {
     public class UnitOfWorkSerial : IDisposable {
         /// <summary>
         /// Static mutex shared by every instance, so serial units of work run one at a time across
-        /// all threads in this process.
+        /// all threads in this process. The other units of work take it too: the embedded Firebird
+        /// engine hangs under Mono when two threads use the database at once.
         /// </summary>
-        private static Mutex m = new Mutex();
+        internal static Mutex m = new Mutex();
 
         /// <summary>
         /// The NHibernate session object

@@ -511,9 +511,6 @@ namespace QuameRo
         void SaveTemplate(Template modified);
 
         [OperationContract]
-        void SaveTemplate(Template modified, bool allowDuplicateNames);
-
-        [OperationContract]
         Template SaveTemplateAsNew(Template template);
 
         [OperationContract]

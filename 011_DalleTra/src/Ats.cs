@@ -24,7 +24,7 @@ namespace DalleTra
         /// CodeBase is a URI string, so it is wrapped in Uri and read back through LocalPath to get
         /// a file system path.
         /// </summary>
-        private static Uri thisLocation=new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase));
+        private static Uri thisLocation=new Uri(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath));
 
         /* BEWARE: 64bit takes precedence over 32bit regardless of System */
         public static string AtsPath() {

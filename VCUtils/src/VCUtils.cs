@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Mail;
-using System.Reflection;
 
 namespace VCUtils
 {
@@ -52,11 +51,12 @@ namespace VCUtils
             return args == null || args.Length == 0 ? format : string.Format(format, args);
         }
 
-        /// <summary>The folder of the running executable, without a trailing separator.</summary>
+        /// <summary>
+        /// The folder of the running program (its application base), without a trailing separator.
+        /// </summary>
         public static string GetOurLocation()
         {
-            var assembly = Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly();
-            return Path.GetDirectoryName(Path.GetFullPath(assembly.Location));
+            return Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd(Path.DirectorySeparatorChar);
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace QuameRo.Services.Managers.Templates
         private object templatesMtx = new object();
         private int _nextTemplateId = 1;
         private const string nspace = "http://www.quamero.com/services";
-        private static Uri thisLocation = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase));
+        private static Uri thisLocation = new Uri(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath));
         private static string templateFileName = thisLocation.LocalPath + @"\templates.xml";
         private static string newTemplateFileName = thisLocation.LocalPath + @"\templates_new.xml";
 

@@ -67,7 +67,7 @@ namespace QuameRo.QuameRoerServer
 						long numTransactions;
 						using (var unitOfWork = new UnitOfWork())
 						{
-							numTransactions = unitOfWork.session.CreateSQLQuery("SELECT MON$NEXT_TRANSACTION FROM MON$DATABASE").SetReadOnly(true).UniqueResult<int>();
+							numTransactions = unitOfWork.session.CreateSQLQuery("SELECT MON$NEXT_TRANSACTION FROM MON$DATABASE").SetReadOnly(true).UniqueResult<long>();
 						}
 						// Warns at 80% or more: about 1717986917 transactions rounds to 80.
 						if ((int)Math.Round((100L * numTransactions) / (double)_fbTransactionCountMax) >= 80)

@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.ServiceModel;
+using System.Threading;
+using Xunit;
+
+namespace Quameroer.Tests
+{
+    /// <summary>
+    /// The server, started through Program's unit-testing constructor (tests/ServerHost) twice, each
+    /// on its own free port and its own database made by SchemaGen: one behind the licence check
+    /// (the host sets the licence fields itself) and one with the licensing stand-in's refusal.
+    /// </summary>
+    internal static class Server
+    {
+        private static readonly List<Process> _servers = new List<Process>();
+        private static readonly Lazy<int> _licensed = new Lazy<int>(() => Start("licensed"));
+        private static readonly Lazy<int> _unlicensed = new Lazy<int>(() => Start("refused"));
+
+        public static int LicensedPort => _licensed.Value;
+        public static int UnlicensedPort => _unlicensed.Value;
+
+        public static string Folder(int port) => Path.Combine(Path.GetTempPath(), "quameroer-server-" + port);
+
+        public static PrivateServiceClient Private(int? port = null)
+        {
+            var binding = new BasicHttpBinding { MaxReceivedMessageSize = 104857600, SendTimeout = TimeSpan.FromMinutes(2) };
+            return new PrivateServiceClient(binding, new EndpointAddress($"http://localhost:{port ?? LicensedPort}/11/PrivateService.svc"));
+        }
+
+        private static int Start(string licence)
+        {
+            var port = FreePort();
+            var folder = Folder(port);
+            Directory.CreateDirectory(folder);
+            TestSupport.Run(Database.Exe("SchemaGen.exe"), "", workDir: folder);
+            Assert.Equal(0, TestSupport.LastExitCode);
+
+            var host = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "TestServer", "Quameroer.Tests.ServerHost.exe"));
+            var psi = new ProcessStartInfo("mono", $"\"{host}\" {port} {licence}")
+            {
+                UseShellExecute = false, WorkingDirectory = folder,
+                RedirectStandardOutput = true, RedirectStandardError = true
+            };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            var process = Process.Start(psi);
+            var log = new StreamWriter(Path.Combine(folder, "server.log")) { AutoFlush = true };
+            process.OutputDataReceived += (s, e) => { lock (log) log.WriteLine(e.Data); };
+            process.ErrorDataReceived += (s, e) => { lock (log) log.WriteLine(e.Data); };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            lock (_servers)
+            {
+                if (_servers.Count == 0)
+                    AppDomain.CurrentDomain.ProcessExit += (s, e) => _servers.ForEach(p => { try { p.Kill(); } catch { } });
+                _servers.Add(process);
+            }
+
+            var deadline = DateTime.Now.AddMinutes(3);
+            while (true)
+            {
+                Assert.False(process.HasExited, "the server exited: " + File.ReadAllText(Path.Combine(folder, "server.log")));
+                try
+                {
+                    Private(port).Ping(1);
+                    return port;
+                }
+                catch (Exception) when (DateTime.Now < deadline)
+                {
+                    Thread.Sleep(1000);
+                }
+            }
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using DalleTra;
+using QuameRo.QuameRoerServer;
+
+namespace Quameroer.Tests.ServerHost
+{
+    /// <summary>
+    /// ServerHost PORT licensed|refused: starts the server on the port from the current folder's
+    /// database, either behind the licence check (this host sets the licence fields itself) or with
+    /// the licensing stand-in's refusal, and runs until killed.
+    /// </summary>
+    public static class ServerHost
+    {
+        public static void Main(string[] args)
+        {
+            var port = int.Parse(args[0]);
+            Environment.SetEnvironmentVariable("QUAMEROER_PORT", args[0]);
+            var program = new ServiceHost.Program(port, args[1] == "licensed" ? (ILicenceConfigInitialiser)new TestLicence() : new ObratiaLicenceInitialiser());
+            typeof(ServiceHost.Program).GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(program, new object[] { new string[0] });
+            Thread.Sleep(Timeout.Infinite);
+        }
+
+        private class TestLicence : ILicenceConfigInitialiser
+        {
+            public void Initialise()
+            {
+                LicenceConfig.InitialiseFromObratia();
+                var licence = LicenceConfig.GetInstance();
+                licence.LicenceOk = true;
+                licence.Concurrency = 2;
+            }
+        }
+    }
+}
