@@ -273,11 +273,20 @@ namespace QuameRo
 
         [OperationContractAttribute(Action="http://www.quamero.com/services/IPrivateService/RemoveAction", ReplyAction="http://www.quamero.com/services/IPrivateService/RemoveActionResponse")]
         void RemoveAction(Guid handle);
+
+        [OperationContractAttribute(Action="http://www.quamero.com/services/IPrivateService/PurgeTasksCompletedBeforeDateInternal", ReplyAction="http://www.quamero.com/services/IPrivateService/PurgeTasksCompletedBeforeDateInternalResponse")]
+        int PurgeTasksCompletedBeforeDateInternal(DateTime completionDate, int batchSize);
+
+        [OperationContractAttribute(Action="http://www.quamero.com/services/IPrivateService/GetWatchFolderStatusDetails", ReplyAction="http://www.quamero.com/services/IPrivateService/GetWatchFolderStatusDetailsResponse")]
+        string GetWatchFolderStatusDetails(int id);
     }
 
     [ServiceContract(Namespace="http://www.quamero.com/services", ConfigurationName="IAtsService")]
     public interface IAtsService
     {
+        [OperationContractAttribute(Action="http://www.quamero.com/services/IAtsService/EndTask", ReplyAction="http://www.quamero.com/services/IAtsService/EndTaskResponse")]
+        void EndTask(int TaskId, EndTaskType endTask);
+
         [OperationContractAttribute(Action="http://www.quamero.com/services/IAtsService/StartTask", ReplyAction="http://www.quamero.com/services/IAtsService/StartTaskResponse")]
         TaskConfig StartTask(int TaskId);
 

@@ -28,8 +28,8 @@ namespace DalleTra
 
         /* BEWARE: 64bit takes precedence over 32bit regardless of System */
         public static string AtsPath() {
-            string path64=thisLocation.LocalPath + @"\..\..\ats\bin64\ats.exe";
-            string path32=thisLocation.LocalPath + @"\..\..\ats\bin32\ats.exe";
+            string path64=Path.Combine(thisLocation.LocalPath, "..", "..", "ats", "bin64", "ats.exe");
+            string path32=Path.Combine(thisLocation.LocalPath, "..", "..", "ats", "bin32", "ats.exe");
             // If neither file exists, the 32-bit path is returned anyway, so callers must handle a
             // missing executable.
             return System.IO.File.Exists(path64) ? path64 : path32;
