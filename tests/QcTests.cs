@@ -35,19 +35,72 @@ namespace Quameroer.Tests
             }
         }
 
+        private static readonly Lazy<Task> _completed = new Lazy<Task>(() => Submit(new byte[] { 1, 2, 3, 4, 5 }));
+
+        private static Task Submit(byte[] content)
+        {
+            var client = Server.Private();
+            var taskId = client.NewTask(MediaFile(content), NewTemplate(client, "qc-" + Guid.NewGuid().ToString("N")));
+            return WaitUntilComplete(client, taskId);
+        }
+
         [Fact]
         public void ASubmittedFileIsAnalysedAndCompletes()
         {
             var client = Server.Private();
-            var file = MediaFile(new byte[] { 1, 2, 3, 4, 5 });
-            var taskId = client.NewTask(file, NewTemplate(client, "qc-" + Guid.NewGuid().ToString("N")));
-
-            var task = WaitUntilComplete(client, taskId);
+            var task = _completed.Value;
+            var taskId = task.Id;
 
             Assert.Equal(TaskStatus.Complete, task.Status);
             Assert.Equal(TaskCheckResult.Passed, task.CheckResult);
             Assert.Equal(5, client.GetStreamInfo(taskId).FileSize);
             Assert.Empty(client.GetAlerts(taskId));
+        }
+
+        [Fact]
+        public void AFileThatCantBeAnalysedEndsFailedWithItsReason()
+        {
+            var task = Submit(new byte[0]);
+
+            Assert.Equal(TaskStatus.Complete, task.Status);
+            Assert.Equal(TaskCheckResult.Failed, task.CheckResult);
+            Assert.Contains(Server.Private().GetAlerts(task.Id), a => a.Detail == "The file is empty.");
+        }
+
+        [Fact]
+        public void TasksAreListedPagedAndFiltered()
+        {
+            var client = Server.Private();
+            var task = _completed.Value;
+            Assert.Contains(client.GetTasks(null, null), t => t.Id == task.Id);
+
+            var name = Path.GetFileNameWithoutExtension(task.Filename);
+            var page = client.GetPaged2(10, 1, null, null, new TaskFilter { Filter = name });
+            Assert.Equal(1, page.MatchedCount);
+            Assert.Equal(task.Id, page.Tasks.Single().Id);
+
+            var none = client.GetPaged2(10, 1, null, null, new TaskFilter { Filter = "no-such-file-" + Guid.NewGuid() });
+            Assert.Equal(0, none.MatchedCount);
+            Assert.Empty(none.Tasks);
+        }
+
+        [Fact]
+        public void ATaskIsClonedReviewedAndDeleted()
+        {
+            var client = Server.Private();
+            var task = Submit(new byte[] { 9, 9 });
+
+            client.ReviewTask(task.Id, "admin", "checked by eye", TaskCheckResult.Warning);
+            var reviewed = client.GetTask(task.Id);
+            Assert.Equal(TaskCheckResult.Warning, reviewed.CheckResult);
+            Assert.Contains("checked by eye", reviewed.ReviewAudit);
+
+            client.Clone(new[] { task.Id });
+            var clone = client.GetTasks(null, null).Where(t => t.Filename == task.Filename && t.Id != task.Id).Single();
+            Assert.Equal(TaskStatus.Complete, WaitUntilComplete(client, clone.Id).Status);
+
+            client.Delete(new[] { task.Id, clone.Id });
+            Assert.DoesNotContain(client.GetTasks(null, null), t => t.Id == task.Id || t.Id == clone.Id);
         }
     }
 }
