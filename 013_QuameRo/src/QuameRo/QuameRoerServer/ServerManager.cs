@@ -30,6 +30,9 @@ namespace QuameRo.QuameRoerServer
 		{
 			try
 			{
+				// Mono's WCF keeps pool threads waiting on every host's channels; start the pool with
+				// enough threads for those and for the calls the server makes to itself.
+				ThreadPool.SetMinThreads(256, 256);
 				_hostBundles = GetHostBundles(port);
 
 				IServerManagerValidator validator = GetValidator();
