@@ -29,7 +29,7 @@ namespace Quameroer.Tests
             Assert.Equal(0, TestSupport.LastExitCode);
 
             var config = System.IO.File.ReadAllText(Exe("hibernate.cfg.xml"))
-                .Replace("Database=nhibernate.fdb", "Database=" + Path.Combine(folder, "nhibernate.fdb"));
+                .Replace("Database=nhibernate.fdb", "Pooling=false;Database=" + Path.Combine(folder, "nhibernate.fdb"));
             var configPath = Path.Combine(folder, "hibernate.cfg.xml");
             System.IO.File.WriteAllText(configPath, config);
             NHibernateHelper.Init(configurationFilePath: configPath);

@@ -12,14 +12,15 @@ namespace Quameroer.Tests
 {
     /// <summary>
     /// The server, started through Program's unit-testing constructor (tests/ServerHost) twice, each
-    /// on its own free port and its own database made by SchemaGen: one behind the licence check
-    /// (the host sets the licence fields itself) and one with the licensing stand-in's refusal.
+    /// with its own database made by SchemaGen: one behind the licence check (the host sets the
+    /// licence fields itself) on the default port SampleClient calls, and one on a free port with the
+    /// licensing stand-in's refusal.
     /// </summary>
     internal static class Server
     {
         private static readonly List<Process> _servers = new List<Process>();
-        private static readonly Lazy<int> _licensed = new Lazy<int>(() => Start("licensed"));
-        private static readonly Lazy<int> _unlicensed = new Lazy<int>(() => Start("refused"));
+        private static readonly Lazy<int> _licensed = new Lazy<int>(() => Start("licensed", 51060));
+        private static readonly Lazy<int> _unlicensed = new Lazy<int>(() => Start("refused", FreePort()));
 
         public static int LicensedPort => _licensed.Value;
         public static int UnlicensedPort => _unlicensed.Value;
@@ -32,9 +33,8 @@ namespace Quameroer.Tests
             return new PrivateServiceClient(binding, new EndpointAddress($"http://localhost:{port ?? LicensedPort}/11/PrivateService.svc"));
         }
 
-        private static int Start(string licence)
+        private static int Start(string licence, int port)
         {
-            var port = FreePort();
             var folder = Folder(port);
             Directory.CreateDirectory(folder);
             TestSupport.Run(Database.Exe("SchemaGen.exe"), "", workDir: folder);

@@ -110,6 +110,9 @@ namespace QuameRo.Services.Repositories
                 }
                 streamInfo.Id = taskId;
                 u.session.Save(streamInfo);
+                var task = u.session.Get<Task>(taskId);
+                if (task != null)
+                    task.FileSize = streamInfo.FileSize;
             }
         }
 

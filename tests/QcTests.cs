@@ -1,0 +1,151 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using www.quamero.com.services;
+using Xunit;
+
+namespace Quameroer.Tests
+{
+    public class QcTests
+    {
+        private static int NewTemplate(PrivateServiceClient client, string name)
+        {
+            var template = client.NewTemplate();
+            template.Name = name;
+            return client.SaveTemplateAsNew(template).Id;
+        }
+
+        private static string MediaFile(byte[] content)
+        {
+            var path = Path.Combine(Path.GetTempPath(), "quameroer-" + Guid.NewGuid().ToString("N") + ".mxf");
+            System.IO.File.WriteAllBytes(path, content);
+            return path;
+        }
+
+        private static Task WaitUntilComplete(PrivateServiceClient client, int taskId)
+        {
+            var deadline = DateTime.Now.AddMinutes(3);
+            while (true)
+            {
+                var task = client.GetTask(taskId);
+                if (task.Status == TaskStatus.Complete || DateTime.Now > deadline)
+                    return task;
+                Thread.Sleep(500);
+            }
+        }
+
+        private static readonly Lazy<Task> _completed = new Lazy<Task>(() => Submit(new byte[] { 1, 2, 3, 4, 5 }));
+
+        private static Task Submit(byte[] content)
+        {
+            var client = Server.Private();
+            var taskId = client.NewTask(MediaFile(content), NewTemplate(client, "qc-" + Guid.NewGuid().ToString("N")));
+            return WaitUntilComplete(client, taskId);
+        }
+
+        [Fact]
+        public void ASubmittedFileIsAnalysedAndCompletes()
+        {
+            var client = Server.Private();
+            var task = _completed.Value;
+            var taskId = task.Id;
+
+            Assert.Equal(TaskStatus.Complete, task.Status);
+            Assert.Equal(TaskCheckResult.Passed, task.CheckResult);
+            Assert.Equal(5, client.GetStreamInfo(taskId).FileSize);
+            Assert.Equal(5, task.FileSize);
+            Assert.Empty(client.GetAlerts(taskId));
+        }
+
+        [Fact]
+        public void SampleClientSubmitsAFileAndPrintsItsResult()
+        {
+            var name = "sample-" + Guid.NewGuid().ToString("N");
+            NewTemplate(Server.Private(), name);
+
+            var output = TestSupport.Run(Path.Combine(TestSupport.RepoRoot, "008_www", "bin", "Debug", "SampleClient.exe"),
+                $"{name} \"{MediaFile(new byte[] { 1, 2, 3 })}\"", input: "");
+
+            Assert.Contains("Started task with ID", output);
+            Assert.Contains("Task completed with status Complete", output);
+            Assert.Contains("File size: 3 bytes", output);
+        }
+
+        [Fact]
+        public void AFileThatCantBeAnalysedEndsFailedWithItsReason()
+        {
+            var task = Submit(new byte[0]);
+
+            Assert.Equal(TaskStatus.Complete, task.Status);
+            Assert.Equal(TaskCheckResult.Failed, task.CheckResult);
+            Assert.Contains(Server.Private().GetAlerts(task.Id), a => a.Detail == "The file is empty.");
+        }
+
+        [Fact]
+        public void TasksAreListedPagedAndFiltered()
+        {
+            var client = Server.Private();
+            var task = _completed.Value;
+            Assert.Contains(client.GetTasks(null, null), t => t.Id == task.Id);
+
+            var name = Path.GetFileNameWithoutExtension(task.Filename);
+            var page = client.GetPaged2(10, 1, null, null, new TaskFilter { Filter = name });
+            Assert.Equal(1, page.MatchedCount);
+            Assert.Equal(task.Id, page.Tasks.Single().Id);
+
+            var none = client.GetPaged2(10, 1, null, null, new TaskFilter { Filter = "no-such-file-" + Guid.NewGuid() });
+            Assert.Equal(0, none.MatchedCount);
+            Assert.Empty(none.Tasks);
+            Assert.Null(client.GetTask(int.MaxValue));
+        }
+
+        [Fact]
+        public void ATaskIsClonedReviewedAndDeleted()
+        {
+            var client = Server.Private();
+            var task = Submit(new byte[] { 9, 9 });
+
+            client.ReviewTask(task.Id, "admin", "checked by eye", TaskCheckResult.Warning);
+            var reviewed = client.GetTask(task.Id);
+            Assert.Equal(TaskCheckResult.Warning, reviewed.CheckResult);
+            Assert.Contains("checked by eye", reviewed.ReviewAudit);
+
+            client.Clone(new[] { task.Id });
+            var clone = client.GetTasks(null, null).Where(t => t.Filename == task.Filename && t.Id != task.Id).Single();
+            Assert.Equal(TaskStatus.Complete, WaitUntilComplete(client, clone.Id).Status);
+
+            var reprioritised = client.ReprioritiseTasks(new[] { clone.Id }, PriorityType.LowestImpact);
+            Assert.Equal(0, reprioritised.RequeuedTaskCount);
+            Assert.ThrowsAny<System.ServiceModel.FaultException>(() => client.ReprioritiseTasks(new int[0], PriorityType.LowestImpact));
+
+            client.Delete(new[] { task.Id, clone.Id });
+            Assert.DoesNotContain(client.GetTasks(null, null), t => t.Id == task.Id || t.Id == clone.Id);
+        }
+
+        [Fact]
+        public void ARunningTaskIsStoppedByFilterAndEndsFailed()
+        {
+            var client = Server.Private();
+            // ats blocks opening a named pipe that nobody writes, so the task stays running.
+            var pipe = Path.Combine(Path.GetTempPath(), "quameroer-" + Guid.NewGuid().ToString("N") + ".mxf");
+            System.Diagnostics.Process.Start("mkfifo", pipe).WaitForExit();
+            var taskId = client.NewTask(pipe, NewTemplate(client, "qc-" + Guid.NewGuid().ToString("N")));
+            var deadline = DateTime.Now.AddMinutes(1);
+            while (!client.GetRunningTasks().Any(t => t.Id == taskId) && DateTime.Now < deadline)
+                Thread.Sleep(500);
+
+            var handle = client.StopByFilter(new TaskFilter { Filter = Path.GetFileNameWithoutExtension(pipe) }).Value;
+            var progress = client.GetActionProgress(handle);
+            while (!progress.IsCompleted && DateTime.Now < deadline)
+                progress = client.GetActionProgress(handle);
+            client.RemoveAction(handle);
+
+            Assert.Equal(1, progress.Operated);
+            var task = WaitUntilComplete(client, taskId);
+            Assert.Equal(TaskCheckResult.Failed, task.CheckResult);
+            Assert.Contains(client.GetAlerts(taskId), a => a.Detail == "Task was stopped by user.");
+            Assert.Null(client.GetActionProgress(handle));
+        }
+    }
+}
