@@ -98,7 +98,8 @@ namespace DalleTra
         [EnumMember] Passthrough,
         [EnumMember] ReEncode,
         [EnumMember] OperaSimpleMXF,
-        [EnumMember] Mov
+        [EnumMember] Mov,
+        [EnumMember] Tifo
     }
 
     [DataContract(Namespace = API.Nspace)]

@@ -1467,6 +1467,9 @@ namespace www.quamero.com.services {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Mov = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Tifo = 4,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
