@@ -37,7 +37,7 @@ namespace Quameroer.Tests
 
         private static readonly Lazy<Task> _completed = new Lazy<Task>(() => Submit(new byte[] { 1, 2, 3, 4, 5 }));
 
-        private static Task Submit(byte[] content)
+        internal static Task Submit(byte[] content)
         {
             var client = Server.Private();
             var taskId = client.NewTask(MediaFile(content), NewTemplate(client, "qc-" + Guid.NewGuid().ToString("N")));

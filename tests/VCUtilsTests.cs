@@ -64,7 +64,7 @@ namespace Quameroer.Tests
         }
 
         // A shell link with an ID list, then a LinkInfo holding a local base path and a suffix.
-        private static byte[] Shortcut(string basePath, string suffix)
+        internal static byte[] Shortcut(string basePath, string suffix)
         {
             var stream = new MemoryStream();
             var w = new BinaryWriter(stream);

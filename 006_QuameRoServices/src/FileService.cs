@@ -517,11 +517,12 @@ namespace QuameRo.Services
             catch(Exception e)
             {
                 VCUtils.VCUtils.LogDebug("Problem with acessing network computers in NetworkBrowser" + "\r\n\r\n\r\n" + e.Message);
-                return null;
+                return networkMachines;
             }
             finally
             {
-                NetApiBufferFree(servers);
+                if (servers != IntPtr.Zero)
+                    NetApiBufferFree(servers);
             }
             return networkMachines;
         }
