@@ -1,0 +1,87 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using www.quamero.com.services;
+using Xunit;
+
+namespace Quameroer.Tests
+{
+    public class WatchFolderTests
+    {
+        private static int AddFolder(PrivateServiceClient client, string directory)
+        {
+            var template = client.NewTemplate();
+            return client.AddDropbox(new Dropbox
+            {
+                Name = "watch-" + Guid.NewGuid().ToString("N"), Directory = directory, TemplateId = template.Id,
+                FilenameGlob = "*.mxf, *.mov", ExcludeFilenameGlob = "^skip", Status = WatchFolderStatus.Processing
+            });
+        }
+
+        private static bool TaskAppears(PrivateServiceClient client, string file, int seconds)
+        {
+            var deadline = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < deadline)
+            {
+                if (client.GetTasks(null, null).Any(t => t.Filename == file))
+                    return true;
+                Thread.Sleep(1000);
+            }
+            return false;
+        }
+
+        private static string Write(string folder, string name)
+        {
+            var path = Path.Combine(folder, name);
+            System.IO.File.WriteAllBytes(path, new byte[] { 1, 2, 3 });
+            return path;
+        }
+
+        [Fact]
+        public void AWatchedFolderTurnsNewStableFilesIntoTasksUntilPausedOrDeleted()
+        {
+            var client = Server.Private();
+            var folder = Path.Combine(Path.GetTempPath(), "quameroer-watch-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var id = AddFolder(client, folder);
+
+            var clip = Write(folder, "clip.mov");
+            var skipped = Write(folder, "skip-me.mxf");
+            // An AS-02 package is one task, for its manifest.
+            Directory.CreateDirectory(Path.Combine(folder, "package"));
+            var manifest = Path.Combine(folder, "package", "manifest.xml");
+            System.IO.File.WriteAllText(manifest, "<manifest xmlns=\"http://www.amwa.tv/as-02/1.0/manifest\"/>");
+            Assert.True(TaskAppears(client, clip, 60));
+            Assert.True(TaskAppears(client, manifest, 30));
+            Assert.Single(client.GetTasks(null, null), t => t.Filename == clip);
+            Assert.False(TaskAppears(client, skipped, 1));
+            Assert.Equal(WatchFolderStatus.Processing, client.GetDropbox(id).Status);
+
+            client.PauseDropbox(new[] { id });
+            Assert.Equal(WatchFolderStatus.Paused, client.GetDropbox(id).Status);
+            var whilePaused = Write(folder, "paused.mxf");
+            Assert.False(TaskAppears(client, whilePaused, 15));
+            client.ResumeDropbox(new[] { id });
+            Assert.True(TaskAppears(client, whilePaused, 60));
+
+            client.DeleteDropbox(new[] { id });
+            Assert.DoesNotContain(client.ListDropboxes(), d => d.Id == id);
+            Assert.False(TaskAppears(client, Write(folder, "after.mxf"), 20));
+        }
+
+        [Fact]
+        public void AFolderThatCantBeListedIsMarkedInErrorWithItsDetails()
+        {
+            var client = Server.Private();
+            var id = AddFolder(client, Path.Combine(Path.GetTempPath(), "quameroer-missing-" + Guid.NewGuid().ToString("N")));
+            var deadline = DateTime.Now.AddSeconds(30);
+            while (client.GetDropbox(id).Status != WatchFolderStatus.Error && DateTime.Now < deadline)
+                Thread.Sleep(500);
+
+            Assert.Equal(WatchFolderStatus.Error, client.GetDropbox(id).Status);
+            Assert.StartsWith("Unable to list file(s):", client.GetWatchFolderStatusDetails(id));
+            client.DeleteDropbox(new[] { id });
+        }
+    }
+}
