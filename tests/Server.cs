@@ -33,7 +33,20 @@ namespace Quameroer.Tests
             return new PrivateServiceClient(binding, new EndpointAddress($"http://localhost:{port ?? LicensedPort}/11/PrivateService.svc"));
         }
 
+        /// <summary>A secondary node on a free port: it hosts only RemoteService.</summary>
+        public static Process StartSecondary(out int port)
+        {
+            port = FreePort();
+            return Launch("secondary", port);
+        }
+
         private static int Start(string licence, int port)
+        {
+            Launch(licence, port);
+            return port;
+        }
+
+        private static Process Launch(string licence, int port)
         {
             var folder = Folder(port);
             Directory.CreateDirectory(folder);
@@ -66,8 +79,11 @@ namespace Quameroer.Tests
                 Assert.False(process.HasExited, "the server exited: " + File.ReadAllText(Path.Combine(folder, "server.log")));
                 try
                 {
-                    Private(port).Ping(1);
-                    return port;
+                    if (licence == "secondary")
+                        new RemoteServiceClient(new BasicHttpBinding(), new EndpointAddress($"http://localhost:{port}/RemoteService.svc")).GetConcurrency();
+                    else
+                        Private(port).Ping(1);
+                    return process;
                 }
                 catch (Exception) when (DateTime.Now < deadline)
                 {

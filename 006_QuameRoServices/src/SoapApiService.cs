@@ -478,7 +478,7 @@ namespace QuameRo.Services
 
         public DalleTra.LicenceConfig GetLicenceConfig()
         {
-            return LicenceConfig;
+            return DalleTra.LicenceConfig.GetInstance();
         }
 
         public void Backup(bool templates, bool database, String directory)

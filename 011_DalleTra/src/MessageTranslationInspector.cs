@@ -88,8 +88,8 @@ namespace DalleTra
             // the requested (old) API version:
             XmlReader transformedXml = new XmlNodeReader(xform(d));
 
-            // Read the XML back in as a message:
-            Message r=Message.CreateMessage(transformedXml, 32767, m.Version);
+            // Read the XML back in as a message, buffered so that its body can be written when sent:
+            Message r=Message.CreateMessage(transformedXml, 32767, m.Version).CreateBufferedCopy(int.MaxValue).CreateMessage();
             // CreateMessage reads only the envelope, so headers and properties such as the HTTP
             // response property are copied back from the original.
             r.Headers.Clear();

@@ -1,7 +1,7 @@
 /*
  * Stand-in for licensing.dll, the maker's licence library (its licence system can't be had here).
- * It always refuses: no licence is present, every other answer is false, zero or empty, and no
- * setting, file or argument makes it answer otherwise. Strings are allocated with malloc because
+ * It always refuses: no licence is present, a refresh fails (-1), every other answer is false, zero
+ * or empty, and no setting, file or argument makes it answer otherwise. Strings are allocated with malloc because
  * the runtime frees the strings it is given.
  */
 #include <stdlib.h>
@@ -9,7 +9,7 @@
 
 static char *empty(void) { return strdup(""); }
 
-int RefreshLicence(void) { return 0; }
+int RefreshLicence(void) { return -1; }
 int GetConcurrency(void) { return 0; }
 char *GetSerialNumber(void) { return empty(); }
 char *GetLicenceExpiry(void) { return empty(); }

@@ -8,9 +8,10 @@ using QuameRo.QuameRoerServer;
 namespace Quameroer.Tests.ServerHost
 {
     /// <summary>
-    /// ServerHost PORT licensed|refused: starts the server on the port from the current folder's
-    /// database, either behind the licence check (this host sets the licence fields itself) or with
-    /// the licensing stand-in's refusal, and runs until killed.
+    /// ServerHost PORT licensed|secondary|refused: starts the server on the port from the current
+    /// folder's database, either behind the licence check (this host sets the licence fields itself:
+    /// a primary node allowed one secondary, or a secondary node) or with the licensing stand-in's
+    /// refusal, and runs until killed.
     /// </summary>
     public static class ServerHost
     {
@@ -18,7 +19,7 @@ namespace Quameroer.Tests.ServerHost
         {
             var port = int.Parse(args[0]);
             Environment.SetEnvironmentVariable("QUAMEROER_PORT", args[0]);
-            var program = new ServiceHost.Program(port, args[1] == "licensed" ? (ILicenceConfigInitialiser)new TestLicence() : new ObratiaLicenceInitialiser());
+            var program = new ServiceHost.Program(port, args[1] == "refused" ? new ObratiaLicenceInitialiser() : (ILicenceConfigInitialiser)new TestLicence(args[1] == "secondary"));
             typeof(ServiceHost.Program).GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(program, new object[] { new string[0] });
             Thread.Sleep(Timeout.Infinite);
@@ -26,12 +27,19 @@ namespace Quameroer.Tests.ServerHost
 
         private class TestLicence : ILicenceConfigInitialiser
         {
+            private readonly bool _secondary;
+
+            public TestLicence(bool secondary) { _secondary = secondary; }
+
             public void Initialise()
             {
                 LicenceConfig.InitialiseFromObratia();
                 var licence = LicenceConfig.GetInstance();
                 licence.LicenceOk = true;
                 licence.Concurrency = 2;
+                licence.GridPrimary = !_secondary;
+                licence.GridSecondary = _secondary;
+                licence.GridSecondaryCount = _secondary ? 0 : 1;
             }
         }
     }

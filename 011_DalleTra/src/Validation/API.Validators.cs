@@ -1,3 +1,4 @@
+using System.Linq;
 using VCUtils;
 using VCUtils.Throw;
 
@@ -11,7 +12,7 @@ namespace DalleTra.Validation
         private readonly int _gridSecondaryCount;
 
         /// <summary>
-        /// The count is stored but not read by the checks shown here.
+        /// The count is the number of secondary nodes the licence allows.
         /// </summary>
         public GridConfigValidator(int gridSecondaryCount)
         {
@@ -31,6 +32,8 @@ namespace DalleTra.Validation
             if (config != null)
             {
                 ValidatePreferredConcurrency(config);
+                FaultException.If(config.SecondaryNodeHosts != null && config.SecondaryNodeHosts.Count(h => h != null) > _gridSecondaryCount,
+                    "The licence allows no more than " + _gridSecondaryCount + " secondary nodes.");
             }
         }
 
