@@ -16,14 +16,14 @@ namespace Quameroer.Tests
             return client.SaveTemplateAsNew(template).Id;
         }
 
-        private static string MediaFile(byte[] content)
+        internal static string MediaFile(byte[] content)
         {
             var path = Path.Combine(Path.GetTempPath(), "quameroer-" + Guid.NewGuid().ToString("N") + ".mxf");
             System.IO.File.WriteAllBytes(path, content);
             return path;
         }
 
-        private static Task WaitUntilComplete(PrivateServiceClient client, int taskId)
+        internal static Task WaitUntilComplete(PrivateServiceClient client, int taskId)
         {
             var deadline = DateTime.Now.AddMinutes(3);
             while (true)
@@ -34,8 +34,6 @@ namespace Quameroer.Tests
                 Thread.Sleep(500);
             }
         }
-
-        private static readonly Lazy<Task> _completed = new Lazy<Task>(() => Submit(new byte[] { 1, 2, 3, 4, 5 }));
 
         internal static Task Submit(byte[] content)
         {
@@ -48,7 +46,7 @@ namespace Quameroer.Tests
         public void ASubmittedFileIsAnalysedAndCompletes()
         {
             var client = Server.Private();
-            var task = _completed.Value;
+            var task = Submit(new byte[] { 1, 2, 3, 4, 5 });
             var taskId = task.Id;
 
             Assert.Equal(TaskStatus.Complete, task.Status);
@@ -86,7 +84,7 @@ namespace Quameroer.Tests
         public void TasksAreListedPagedAndFiltered()
         {
             var client = Server.Private();
-            var task = _completed.Value;
+            var task = Submit(new byte[] { 1, 2, 3, 4, 5 });
             Assert.Contains(client.GetTasks(null, null), t => t.Id == task.Id);
 
             var name = Path.GetFileNameWithoutExtension(task.Filename);

@@ -1942,14 +1942,16 @@ namespace QuameRo.Services
         public string WriteReport(int[] Ids, ReportFormatType Format, DefaultOrCustomType? DirectoryDefaultOrCustom,
             string Directory, DefaultOrCustomType? ReportXslFileDefaultOrCustom, string ReportXslFile)
         {
-            return WriteReport2(Ids, null, Format, Directory, ReportXslFileDefaultOrCustom, ReportXslFile);
+            return WriteReport2(Ids, null, Format, DirectoryDefaultOrCustom == DefaultOrCustomType.Default ? null : Directory,
+                ReportXslFileDefaultOrCustom, ReportXslFile);
         }
 
         public string EmailReport(int[] Ids, ReportFormatType Format, DefaultOrCustomType? EmailDefaultOrCustom,
             string Email, bool AttachStylesheet, DefaultOrCustomType? ReportXslFileDefaultOrCustom,
             string ReportXslFile)
         {
-            return EmailReport2(Ids, null, Format, Email, AttachStylesheet, ReportXslFileDefaultOrCustom, ReportXslFile);
+            return EmailReport2(Ids, null, Format, EmailDefaultOrCustom == DefaultOrCustomType.Default ? null : Email,
+                AttachStylesheet, ReportXslFileDefaultOrCustom, ReportXslFile);
         }
 
         public string WriteReport2(int[] Ids, string ReportName, ReportFormatType Format, string Directory,
@@ -2230,6 +2232,7 @@ namespace QuameRo.Services
                     }
 
                     break;
+                case null:
                 case DefaultOrCustomType.Default:
                     if (reportConfig != null &&
                         reportConfig.ReportXslFileDefaultOrCustom == DefaultOrCustomType.Custom)
