@@ -16,6 +16,7 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 
 using System.IO;
+using File = System.IO.File;
 using System.Web.Script.Serialization;
 
 namespace VidLauncher
@@ -360,7 +361,7 @@ namespace VidLauncher
 				if (task != null)
 				{
 					string reportPath = GetReportPath(task.Filename, launchInfo.TaskId);
-					if (task.Status == www.quamero.com.services.TaskStatus.Completed)
+					if (task.Status == www.quamero.com.services.TaskStatus.Complete)
 					{
 						// use the existing flags if present, otherwise create them
 						if (System.IO.File.Exists(reportPath))

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using File = System.IO.File;
 using System.ServiceModel;
 
 using www.quamero.com.services;
@@ -48,7 +49,7 @@ namespace VidLauncher
             string reportPath = GetReportPath(task.Filename, launchInfo.TaskId);
             string generatedReportPath = null;
 
-            if (task.Status == www.quamero.com.services.TaskStatus.Completed)
+            if (task.Status == www.quamero.com.services.TaskStatus.Complete)
             {
                 generatedReportPath = File.Exists(reportPath) ? reportPath :
                     GenerateReport(privateServiceClient, taskId, reportPath);

@@ -1,0 +1,82 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Quameroer.Tests
+{
+    public class VidLauncherTests
+    {
+        private static string Players => Path.Combine(TestSupport.RepoRoot, "stubs", "players");
+
+        private static string Exe => Path.Combine(TestSupport.RepoRoot, "005_VidLauncher", "bin", "Debug", "VidLauncher.exe");
+
+        // The players' stand-ins, where VidLauncher looks for the players in Mono's registry.
+        static VidLauncherTests()
+        {
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\Quamero", "MPC", Path.Combine(Players, "mpc"));
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\Vamp.exe", "", Path.Combine(Players, "vamp"));
+            Registry.SetValue(@"HKEY_CLASSES_ROOT\Obratia.Switch.10", "FriendlyTypeName", Path.Combine(Players, "Switch", "bin", "Switch"));
+        }
+
+        // Runs VidLauncher and waits for its player; an error would wait in a message box, so it is killed then.
+        private static void Launch(string argument, string record)
+        {
+            System.IO.File.Delete(record);
+            using (var process = Process.Start(new ProcessStartInfo("mono", $"\"{Exe}\" \"{argument}\"") { UseShellExecute = false }))
+            {
+                var exited = process.WaitForExit(60000);
+                if (!exited)
+                    process.Kill();
+                Assert.True(exited, "VidLauncher showed an error");
+            }
+            for (var i = 0; i < 50 && !System.IO.File.Exists(record); i++)
+                System.Threading.Thread.Sleep(100);
+        }
+
+        [Fact]
+        public void EachLauncherStartsItsPlayerWithTheVideoAtTheStartTime()
+        {
+            Launch("quamero:localhost:1|11||5000|/media/clip.mxf", Path.Combine(Players, "mpc.args"));
+            Assert.Equal(new[] { "/media/clip.mxf", "/start", "5000", "/new", "/open" }, System.IO.File.ReadAllLines(Path.Combine(Players, "mpc.args")));
+
+            Launch(Uri.EscapeDataString("quamero:localhost:1|11|vamp|61500|/media/clip.mxf"), Path.Combine(Players, "vamp.args"));
+            Assert.Equal(new[] { "/video=/media/clip.mxf", "/starttime=00:01:01:500" }, System.IO.File.ReadAllLines(Path.Combine(Players, "vamp.args")));
+
+            var switchLog = Path.Combine(Players, "Switch", "bin", "Switch.log");
+            Launch("quamero:localhost:1|11|switch|2500|/media/clip.mxf", switchLog);
+            Assert.Equal("started switch://open?file=/media/clip.mxf&jumptotime=2.5", System.IO.File.ReadAllLines(switchLog)[0]);
+        }
+
+        [Fact]
+        public void VampImportsTheReportOfTheTaskFromTheServer()
+        {
+            var task = QcTests.Submit(new byte[0]);
+
+            Launch($"quamero:localhost:{Server.LicensedPort}|11|vamp|0|{task.Filename}|{task.Id}", Path.Combine(Players, "vamp.args"));
+
+            Assert.Contains("/deleteimportreport", System.IO.File.ReadAllLines(Path.Combine(Players, "vamp.args")));
+            var report = System.IO.File.ReadAllText(Path.Combine(Players, "vamp.report"));
+            Assert.Contains(task.Filename, report);
+            Assert.Contains("The file is empty.", report);
+        }
+
+        [Theory]
+        [InlineData("", "Some mandatory parameters are missing.")]
+        [InlineData("/media/a\"b.mxf", "The video path is not valid.")]
+        public void ALaunchWithoutItsFieldsOrWithAQuoteInThePathIsRefused(string videoPath, string error)
+        {
+            var assembly = Assembly.LoadFrom(Exe);
+            var info = Activator.CreateInstance(assembly.GetType("VidLauncher.LaunchInfo"), true);
+            foreach (var field in new[] { "HostInfo", "ApiVersion", "StartTimeMillis", "VideoPath" })
+                info.GetType().GetProperty(field).SetValue(info, field == "VideoPath" ? videoPath : "1");
+            var launcher = Activator.CreateInstance(assembly.GetType("VidLauncher.MpcLauncher"), true);
+
+            var thrown = Assert.Throws<TargetInvocationException>(() => launcher.GetType().GetMethod("Launch").Invoke(launcher, new[] { info }));
+
+            Assert.EndsWith(error, thrown.InnerException.Message);
+        }
+    }
+}
