@@ -25,15 +25,18 @@ namespace Quameroer.Tests
         private static void Launch(string argument, string record)
         {
             System.IO.File.Delete(record);
-            using (var process = Process.Start(new ProcessStartInfo("mono", $"\"{Exe}\" \"{argument}\"") { UseShellExecute = false }))
+            var psi = new ProcessStartInfo("mono", $"\"{Exe}\" \"{argument}\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var process = Process.Start(psi))
             {
+                var output = process.StandardOutput.ReadToEndAsync();
                 var exited = process.WaitForExit(60000);
                 if (!exited)
                     process.Kill();
-                Assert.True(exited, "VidLauncher showed an error");
+                Assert.True(exited && process.ExitCode == 0, "VidLauncher ended with an error: " + output.Result);
+                for (var i = 0; i < 200 && !System.IO.File.Exists(record); i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.True(System.IO.File.Exists(record), "the player did not start: " + output.Result);
             }
-            for (var i = 0; i < 50 && !System.IO.File.Exists(record); i++)
-                System.Threading.Thread.Sleep(100);
         }
 
         [Fact]
