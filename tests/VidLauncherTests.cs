@@ -13,12 +13,22 @@ namespace Quameroer.Tests
 
         private static string Exe => Path.Combine(TestSupport.RepoRoot, "005_VidLauncher", "bin", "Debug", "VidLauncher.exe");
 
-        // The players' stand-ins, where VidLauncher looks for the players in Mono's registry.
+        // The players' stand-ins, where VidLauncher looks for the players in Mono's registry. Mono writes
+        // the registry to disk a few seconds later unless the key is flushed, and VidLauncher is another process.
         static VidLauncherTests()
         {
-            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\Quamero", "MPC", Path.Combine(Players, "mpc"));
-            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\Vamp.exe", "", Path.Combine(Players, "vamp"));
-            Registry.SetValue(@"HKEY_CLASSES_ROOT\Obratia.Switch.10", "FriendlyTypeName", Path.Combine(Players, "Switch", "bin", "Switch"));
+            Point(Registry.LocalMachine, @"SOFTWARE\WOW6432Node\Quamero", "MPC", Path.Combine(Players, "mpc"));
+            Point(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\Vamp.exe", "", Path.Combine(Players, "vamp"));
+            Point(Registry.ClassesRoot, "Obratia.Switch.10", "FriendlyTypeName", Path.Combine(Players, "Switch", "bin", "Switch"));
+        }
+
+        private static void Point(RegistryKey root, string key, string name, string value)
+        {
+            using (var opened = root.CreateSubKey(key))
+            {
+                opened.SetValue(name, value);
+                opened.Flush();
+            }
         }
 
         // Runs VidLauncher and waits for its player; an error would wait in a message box, so it is killed then.
