@@ -59,10 +59,8 @@ namespace Quameroer.Tests
 
         private static GridConfig.HostStatus WaitForStatus(PrivateServiceClient client, string node, GridConfig.HostStatus wanted)
         {
-            var deadline = DateTime.Now.AddSeconds(40);
-            GridConfig.HostStatus status;
-            while ((status = client.GetStatusForNode(node).HostStatus) != wanted && DateTime.Now < deadline)
-                Thread.Sleep(1000);
+            var status = GridConfig.HostStatus.Down;
+            TestSupport.WaitUntil(() => (status = client.GetStatusForNode(node).HostStatus) == wanted, TimeSpan.FromSeconds(40), 1000);
             return status;
         }
 

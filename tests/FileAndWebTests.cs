@@ -11,14 +11,12 @@ namespace Quameroer.Tests
 {
     public class FileAndWebTests
     {
-        private static HttpClient Http() => new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
-
         [Fact]
         public void TheFileServiceBrowsesThisMachinesFolders()
         {
             var files = new ChannelFactory<IFileService>(new BasicHttpBinding { MaxReceivedMessageSize = 104857600 },
                 new EndpointAddress($"http://localhost:{Server.LicensedPort}/FileService.svc")).CreateChannel();
-            var folder = Path.Combine(Path.GetTempPath(), "quameroer-files-" + Guid.NewGuid().ToString("N"));
+            var folder = TestSupport.NewFolder("quameroer-files");
             Directory.CreateDirectory(Path.Combine(folder, "z-folder"));
             System.IO.File.WriteAllText(Path.Combine(folder, "a-clip.mxf"), "clip");
             System.IO.File.WriteAllBytes(Path.Combine(folder, "b-shortcut.lnk"), VCUtilsTests.Shortcut(folder + "/", "a-clip.mxf"));
@@ -45,7 +43,7 @@ namespace Quameroer.Tests
             var placeholder = System.IO.File.ReadAllBytes(Path.Combine(TestSupport.RepoRoot, "006_QuameRoServices", "src", "missing_image.jpg"));
             var url = $"http://localhost:{Server.LicensedPort}/ThumbnailRetrievalService.svc";
 
-            using (var http = Http())
+            using (var http = TestSupport.Http())
             {
                 var stored = http.GetAsync($"{url}/GetThumbnail?TaskId={task.Id}&ThumbnailId=7").Result;
                 Assert.Equal("image/jpeg", stored.Content.Headers.ContentType.MediaType);
@@ -68,7 +66,7 @@ namespace Quameroer.Tests
             System.IO.File.WriteAllText(Path.Combine(gui, css), "body {}");
             try
             {
-                using (var http = Http())
+                using (var http = TestSupport.Http())
                 {
                     var index = http.GetStringAsync(root + "/").Result;
                     Assert.Contains("window.initDTO.LicenceConfig=", index);

@@ -25,14 +25,9 @@ namespace Quameroer.Tests
 
         internal static Task WaitUntilComplete(PrivateServiceClient client, int taskId)
         {
-            var deadline = DateTime.Now.AddMinutes(3);
-            while (true)
-            {
-                var task = client.GetTask(taskId);
-                if (task.Status == TaskStatus.Complete || DateTime.Now > deadline)
-                    return task;
-                Thread.Sleep(500);
-            }
+            Task task = null;
+            TestSupport.WaitUntil(() => (task = client.GetTask(taskId)).Status == TaskStatus.Complete, TimeSpan.FromMinutes(3));
+            return task;
         }
 
         internal static Task Submit(byte[] content)
@@ -129,14 +124,11 @@ namespace Quameroer.Tests
             var pipe = Path.Combine(Path.GetTempPath(), "quameroer-" + Guid.NewGuid().ToString("N") + ".mxf");
             System.Diagnostics.Process.Start("mkfifo", pipe).WaitForExit();
             var taskId = client.NewTask(pipe, NewTemplate(client, "qc-" + Guid.NewGuid().ToString("N")));
-            var deadline = DateTime.Now.AddMinutes(1);
-            while (!client.GetRunningTasks().Any(t => t.Id == taskId) && DateTime.Now < deadline)
-                Thread.Sleep(500);
+            TestSupport.WaitUntil(() => client.GetRunningTasks().Any(t => t.Id == taskId), TimeSpan.FromMinutes(1));
 
             var handle = client.StopByFilter(new TaskFilter { Filter = Path.GetFileNameWithoutExtension(pipe) }).Value;
-            var progress = client.GetActionProgress(handle);
-            while (!progress.IsCompleted && DateTime.Now < deadline)
-                progress = client.GetActionProgress(handle);
+            ActionResult progress = null;
+            TestSupport.WaitUntil(() => (progress = client.GetActionProgress(handle)).IsCompleted, TimeSpan.FromMinutes(1));
             client.RemoveAction(handle);
 
             Assert.Equal(1, progress.Operated);

@@ -9,19 +9,12 @@ namespace Quameroer.Tests
 {
     public class ReportTests
     {
-        private static string NewFolder()
-        {
-            var folder = Path.Combine(Path.GetTempPath(), "quameroer-reports-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            return folder;
-        }
-
         [Fact]
         public void AWrittenReportHoldsTheTasksAndAlertsAndLinksItsStylesheet()
         {
             var client = Server.Private();
             var task = QcTests.Submit(new byte[0]);
-            var folder = NewFolder();
+            var folder = TestSupport.NewFolder("quameroer-reports");
             var name = Path.GetFileNameWithoutExtension(task.Filename);
 
             client.WriteReport2(new[] { task.Id }, "qc_{0}_{1}_{3:yyyy}", ReportFormatType.XML, folder, null, null);
@@ -37,7 +30,7 @@ namespace Quameroer.Tests
 
             // The first API's form: a default directory means the one the settings name.
             var config = client.GetReportConfig();
-            config.ReportDefaultDirectory = NewFolder();
+            config.ReportDefaultDirectory = TestSupport.NewFolder("quameroer-reports");
             client.SetReportConfig(config);
             client.WriteReport(new[] { task.Id }, ReportFormatType.SWITCH_FLAGS, DefaultOrCustomType.Default, "/no/such/folder", null, null);
             Assert.Single(Directory.GetFiles(config.ReportDefaultDirectory, "Report_*.flags"));
@@ -47,7 +40,7 @@ namespace Quameroer.Tests
         public void TheAutomaticReportIsWrittenWhenATaskEnds()
         {
             var client = Server.Private();
-            var folder = NewFolder();
+            var folder = TestSupport.NewFolder("quameroer-reports");
             var template = client.NewTemplate();
             template.ReportOptions = new ReportOptionsType
             {
@@ -59,9 +52,7 @@ namespace Quameroer.Tests
             var task = QcTests.WaitUntilComplete(client, client.NewTask(QcTests.MediaFile(new byte[] { 3 }), template.Id));
 
             var report = Path.Combine(folder, $"auto_{task.Id}.xml");
-            var deadline = DateTime.Now.AddSeconds(20);
-            while (!System.IO.File.Exists(report) && DateTime.Now < deadline)
-                System.Threading.Thread.Sleep(500);
+            TestSupport.WaitUntil(() => System.IO.File.Exists(report), TimeSpan.FromSeconds(20));
             Assert.Contains(task.Filename, System.IO.File.ReadAllText(report));
         }
 
@@ -70,7 +61,7 @@ namespace Quameroer.Tests
         {
             var client = Server.Private();
             var task = QcTests.Submit(new byte[] { 7 });
-            var folder = NewFolder();
+            var folder = TestSupport.NewFolder("quameroer-reports");
             var xsl = Path.Combine(folder, "custom.xsl");
             System.IO.File.WriteAllText(xsl, "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\">" +
                 "<xsl:template match=\"/\"><html><body><h1>Custom report</h1></body></html></xsl:template></xsl:stylesheet>");

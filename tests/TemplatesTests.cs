@@ -57,7 +57,7 @@ namespace Quameroer.Tests
             var template = SavedTemplate(client, "exported");
             var baseUrl = $"http://localhost:{Server.LicensedPort}/TemplateImportExportService.svc";
 
-            using (var http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }))
+            using (var http = TestSupport.Http())
             {
                 var export = http.GetAsync(baseUrl + "/GetTemplates?ids=" + template.Id).Result;
                 Assert.Equal(HttpStatusCode.OK, export.StatusCode);
@@ -80,7 +80,7 @@ namespace Quameroer.Tests
             var template = client.NewTemplate();
             var name = Unique("old");
             var baseUrl = $"http://localhost:{Server.LicensedPort}/TemplateImportExportService.svc";
-            using (var http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }))
+            using (var http = TestSupport.Http())
             {
                 // A version 19 template with the raw output format that version 20 replaced, and one
                 // from a newer version than this server's.
@@ -107,8 +107,7 @@ namespace Quameroer.Tests
         {
             var client = Server.Private();
             var template = SavedTemplate(client, "kept");
-            var directory = Path.Combine(Path.GetTempPath(), Unique("quameroer-backup"));
-            Directory.CreateDirectory(directory);
+            var directory = TestSupport.NewFolder("quameroer-backup");
 
             client.Backup(true, true, directory);
 

@@ -45,5 +45,30 @@ namespace Quameroer.Tests
         }
 
         public static int LastExitCode;
+
+        /// <summary>Polls the condition every interval until it holds or the time is up; says whether it held.</summary>
+        public static bool WaitUntil(Func<bool> condition, TimeSpan timeout, int intervalMilliseconds = 500)
+        {
+            var deadline = DateTime.Now + timeout;
+            while (!condition())
+            {
+                if (DateTime.Now >= deadline)
+                    return false;
+                System.Threading.Thread.Sleep(intervalMilliseconds);
+            }
+            return true;
+        }
+
+        /// <summary>A new empty folder under the temporary folder.</summary>
+        public static string NewFolder(string prefix)
+        {
+            var folder = Path.Combine(Path.GetTempPath(), prefix + "-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>An HTTP client that shows redirects instead of following them.</summary>
+        public static System.Net.Http.HttpClient Http() =>
+            new System.Net.Http.HttpClient(new System.Net.Http.HttpClientHandler { AllowAutoRedirect = false });
     }
 }

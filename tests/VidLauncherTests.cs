@@ -43,8 +43,7 @@ namespace Quameroer.Tests
                 if (!exited)
                     process.Kill();
                 Assert.True(exited && process.ExitCode == 0, "VidLauncher ended with an error: " + output.Result);
-                for (var i = 0; i < 200 && !System.IO.File.Exists(record); i++)
-                    System.Threading.Thread.Sleep(100);
+                TestSupport.WaitUntil(() => System.IO.File.Exists(record), TimeSpan.FromSeconds(20), 100);
                 Assert.True(System.IO.File.Exists(record), "the player did not start: " + output.Result);
             }
         }

@@ -21,14 +21,7 @@ namespace Quameroer.Tests
 
         private static bool TaskAppears(PrivateServiceClient client, string file, int seconds)
         {
-            var deadline = DateTime.Now.AddSeconds(seconds);
-            while (DateTime.Now < deadline)
-            {
-                if (client.GetTasks(null, null).Any(t => t.Filename == file))
-                    return true;
-                Thread.Sleep(1000);
-            }
-            return false;
+            return TestSupport.WaitUntil(() => client.GetTasks(null, null).Any(t => t.Filename == file), TimeSpan.FromSeconds(seconds), 1000);
         }
 
         private static string Write(string folder, string name)
@@ -42,8 +35,7 @@ namespace Quameroer.Tests
         public void AWatchedFolderTurnsNewStableFilesIntoTasksUntilPausedOrDeleted()
         {
             var client = Server.Private();
-            var folder = Path.Combine(Path.GetTempPath(), "quameroer-watch-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
+            var folder = TestSupport.NewFolder("quameroer-watch");
             var id = AddFolder(client, folder);
 
             var clip = Write(folder, "clip.mov");
@@ -75,9 +67,7 @@ namespace Quameroer.Tests
         {
             var client = Server.Private();
             var id = AddFolder(client, Path.Combine(Path.GetTempPath(), "quameroer-missing-" + Guid.NewGuid().ToString("N")));
-            var deadline = DateTime.Now.AddSeconds(30);
-            while (client.GetDropbox(id).Status != WatchFolderStatus.Error && DateTime.Now < deadline)
-                Thread.Sleep(500);
+            TestSupport.WaitUntil(() => client.GetDropbox(id).Status == WatchFolderStatus.Error, TimeSpan.FromSeconds(30));
 
             Assert.Equal(WatchFolderStatus.Error, client.GetDropbox(id).Status);
             Assert.StartsWith("Unable to list file(s):", client.GetWatchFolderStatusDetails(id));
