@@ -58,6 +58,19 @@ namespace Quameroer.Tests
         }
 
         [Fact]
+        public void AThumbnailRequestWhoseValuesCantBeReadAnswersAnErrorAndTheNextOneIsServed()
+        {
+            var url = $"http://localhost:{Server.LicensedPort}/ThumbnailRetrievalService.svc/GetThumbnail";
+            using (var http = TestSupport.Http())
+            {
+                Assert.Equal(HttpStatusCode.InternalServerError, http.GetAsync(url + "?TaskId=abc&ThumbnailId=1").Result.StatusCode);
+                var placeholder = http.GetAsync(url + "?TaskId=1&ThumbnailId=1").Result;
+                Assert.Equal(HttpStatusCode.OK, placeholder.StatusCode);
+                Assert.Equal("image/jpeg", placeholder.Content.Headers.ContentType.MediaType);
+            }
+        }
+
+        [Fact]
         public void TheWebUiIsServedFromGuiWithTheLicenceAndItsMimeTypes()
         {
             var root = $"http://localhost:{Server.UnlicensedPort}";

@@ -1,3 +1,4 @@
+using System.Net;
 using System.ServiceModel;
 using Xunit;
 
@@ -14,6 +15,18 @@ namespace Quameroer.Tests
             Assert.Equal("Failed to refresh the license.", Assert.ThrowsAny<FaultException>(() => client.RefreshLicense()).Message);
             var fault = Assert.Throws<FaultException>(() => client.GetTasks(null, null));
             Assert.Contains("licensing issue", fault.Message);
+        }
+
+        [Fact]
+        public void ARestCallTheLicenceRefusesAnswersItsWarningAndTheServerGoesOn()
+        {
+            using (var http = TestSupport.Http())
+            {
+                var answer = http.GetAsync($"http://localhost:{Server.UnlicensedPort}/ThumbnailRetrievalService.svc/GetThumbnail?TaskId=1&ThumbnailId=1").Result;
+                Assert.Equal(HttpStatusCode.Forbidden, answer.StatusCode);
+                Assert.Contains("licensing issue", answer.Content.ReadAsStringAsync().Result);
+            }
+            Assert.Equal(2, Server.Private(Server.UnlicensedPort).Ping(2));
         }
 
         [Fact]

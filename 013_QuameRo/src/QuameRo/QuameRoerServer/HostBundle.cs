@@ -59,6 +59,10 @@ namespace QuameRo.QuameRoerServer
             public MyHost(object instance, string cfg, params Uri[] baseAddresses)
                 : base(SetCfg(instance, cfg), baseAddresses)
             {
+                foreach (var endpoint in Description.Endpoints.Where(e => e.Binding.MessageVersion == System.ServiceModel.Channels.MessageVersion.None))
+                {
+                    endpoint.Behaviors.Add(new WebErrorBehaviour());
+                }
             }
 
             public MyHost(object o, string cfg, int apiVersion, bool allowWsdl, params Uri[] baseAddresses)
