@@ -96,6 +96,7 @@ namespace Quameroer.Tests
 
                     Assert.DoesNotContain("<configuration", http.GetStringAsync(root + "/..%2fservices%2fVidServer%2fVidServer.exe.config").Result);
                     Assert.EndsWith("does not exist", http.GetStringAsync(root + "/no-such-page.html").Result);
+                    Assert.Contains("id=\"Remote_Video\"", http.GetStringAsync(root + "/help/help.html").Result);
                 }
             }
             finally

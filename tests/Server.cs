@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -18,7 +17,6 @@ namespace Quameroer.Tests
     /// </summary>
     internal static class Server
     {
-        private static readonly List<Process> _servers = new List<Process>();
         private static readonly Lazy<int> _licensed = new Lazy<int>(() => Start("licensed", 51060));
         private static readonly Lazy<int> _unlicensed = new Lazy<int>(() => Start("refused", FreePort()));
 
@@ -54,7 +52,7 @@ namespace Quameroer.Tests
             Assert.Equal(0, TestSupport.LastExitCode);
 
             var host = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "TestServer", "Quameroer.Tests.ServerHost.exe"));
-            var psi = new ProcessStartInfo("mono", $"\"{host}\" {port} {licence}")
+            var psi = new ProcessStartInfo("mono", $"\"{host}\" {port} {licence} {Process.GetCurrentProcess().Id}")
             {
                 UseShellExecute = false, WorkingDirectory = folder,
                 RedirectStandardOutput = true, RedirectStandardError = true
@@ -66,12 +64,6 @@ namespace Quameroer.Tests
             process.ErrorDataReceived += (s, e) => { lock (log) log.WriteLine(e.Data); };
             process.BeginOutputReadLine();
             process.BeginErrorReadLine();
-            lock (_servers)
-            {
-                if (_servers.Count == 0)
-                    AppDomain.CurrentDomain.ProcessExit += (s, e) => _servers.ForEach(p => { try { p.Kill(); } catch { } });
-                _servers.Add(process);
-            }
 
             var deadline = DateTime.Now.AddMinutes(3);
             while (true)

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Microsoft.Win32;
 using Xunit;
@@ -73,6 +74,23 @@ namespace Quameroer.Tests
             var report = System.IO.File.ReadAllText(Path.Combine(Players, "vamp.report"));
             Assert.Contains(task.Filename, report);
             Assert.Contains("The file is empty.", report);
+        }
+
+        [Fact]
+        public void SwitchWithFlagsGetsTheTasksFlagsFileAndEveryCommandInOrder()
+        {
+            var task = QcTests.Submit(new byte[] { 1 });
+            var switchLog = Path.Combine(Players, "Switch", "bin", "Switch.log");
+
+            Launch($"quamero:localhost:{Server.LicensedPort}|11|switch(flags)|3000|{task.Filename}|{task.Id}", switchLog);
+
+            Assert.True(TestSupport.WaitUntil(() => Process.GetProcessesByName("Switch").Length == 0, TimeSpan.FromSeconds(20)), "Switch did not stop");
+            var lines = System.IO.File.ReadAllLines(switchLog);
+            Assert.Equal($"started switch://server?port={lines[0].Split('=')[1].Split('&')[0]}&file={task.Filename}", lines[0]);
+            Assert.Equal(new[] { "jump to time 3", "remove all flags" }, lines.Skip(1).Take(2));
+            Assert.StartsWith("add flags ", lines[3]);
+            Assert.Contains(task.Filename, System.IO.File.ReadAllText(lines[3].Substring("add flags ".Length)));
+            Assert.Equal(new[] { "stop server" }, lines.Skip(4));
         }
 
         [Theory]

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -8,10 +9,10 @@ using QuameRo.QuameRoerServer;
 namespace Quameroer.Tests.ServerHost
 {
     /// <summary>
-    /// ServerHost PORT licensed|secondary|refused: starts the server on the port from the current
+    /// ServerHost PORT licensed|secondary|refused [PID]: starts the server on the port from the current
     /// folder's database, either behind the licence check (this host sets the licence fields itself:
     /// a primary node allowed one secondary, or a secondary node) or with the licensing stand-in's
-    /// refusal, and runs until killed.
+    /// refusal, and runs until killed, or until the process PID (the tests' own) has ended.
     /// </summary>
     public static class ServerHost
     {
@@ -22,7 +23,25 @@ namespace Quameroer.Tests.ServerHost
             var program = new ServiceHost.Program(port, args[1] == "refused" ? new ObratiaLicenceInitialiser() : (ILicenceConfigInitialiser)new TestLicence(args[1] == "secondary"));
             typeof(ServiceHost.Program).GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(program, new object[] { new string[0] });
+            if (args.Length > 2)
+            {
+                while (Runs(int.Parse(args[2])))
+                    Thread.Sleep(1000);
+                Process.GetCurrentProcess().Kill();
+            }
             Thread.Sleep(Timeout.Infinite);
+        }
+
+        private static bool Runs(int processId)
+        {
+            try
+            {
+                return !Process.GetProcessById(processId).HasExited;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
         }
 
         private class TestLicence : ILicenceConfigInitialiser
