@@ -94,6 +94,24 @@ namespace Quameroer.Tests
         }
 
         [Fact]
+        public void TheReportFiltersPickTheResultsTheyName()
+        {
+            var client = Server.Private();
+            var template = NewTemplate(client, "filters-" + Guid.NewGuid().ToString("N"));
+            var ids = new[] { TaskCheckResult.Passed, TaskCheckResult.Warning, TaskCheckResult.Reject }.ToDictionary(result => result, result =>
+            {
+                var id = WaitUntilComplete(client, client.NewTask(MediaFile(new byte[] { 1 }), template)).Id;
+                client.ReviewTask(id, "admin", "filters", result);
+                return id;
+            });
+            int[] Filtered(ReportFilterType filter) => client.GetTasksFiltered(filter, null, null, new[] { template }).Select(t => t.Id).OrderBy(id => id).ToArray();
+
+            Assert.Equal(new[] { ids[TaskCheckResult.Warning] }, Filtered(ReportFilterType.WarningsOnly));
+            Assert.Equal(new[] { ids[TaskCheckResult.Passed], ids[TaskCheckResult.Warning] }, Filtered(ReportFilterType.PassAndWarnings));
+            Assert.Equal(new[] { ids[TaskCheckResult.Warning], ids[TaskCheckResult.Reject] }, Filtered(ReportFilterType.QCFailedAndWarnings));
+        }
+
+        [Fact]
         public void ATaskIsClonedReviewedAndDeleted()
         {
             var client = Server.Private();

@@ -118,5 +118,25 @@ namespace Quameroer.Tests
             Assert.Contains(client.ListTemplates(), t => t.Id == template.Id && t.Name == template.Name);
             Assert.ThrowsAny<FaultException>(() => client.Backup(false, false, directory));
         }
+
+        [Fact]
+        public void TemplatesMadeAfterARestoreTakeIdsPastTheRestoredOnes()
+        {
+            var client = Server.Private();
+            var template = SavedTemplate(client, "restored");
+            var directory = TestSupport.NewFolder("quameroer-restore");
+            client.Backup(true, false, directory);
+            var templates = ReadTemplatesFile(Directory.GetFiles(directory, "templates-backup-*.xml").Single());
+            var restored = templates.Single(t => t.Id == template.Id);
+            restored.Id = client.NewTemplate().Id + 1;
+            var file = Path.Combine(directory, "restore.xml");
+            using (var stream = System.IO.File.Create(file))
+                new DataContractSerializer(typeof(DalleTra.Templates)).WriteObject(stream, templates);
+
+            client.RestoreTemplates(file);
+            client.NewTemplate();
+
+            Assert.Contains(client.ListTemplates(), t => t.Id == restored.Id && t.Name == template.Name);
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.ServiceModel;
 using System.Threading;
 using www.quamero.com.services;
 using Xunit;
@@ -60,6 +61,34 @@ namespace Quameroer.Tests
             client.DeleteDropbox(new[] { id });
             Assert.DoesNotContain(client.ListDropboxes(), d => d.Id == id);
             Assert.False(TaskAppears(client, Write(folder, "after.mxf"), 20));
+        }
+
+        [ServiceContract(Namespace = "http://www.quamero.com/services")]
+        public interface IConfigurationService
+        {
+            [OperationContract]
+            void UpdateDropbox(DalleTra.Dropbox Dropbox);
+        }
+
+        [Fact]
+        public void AnUpdatedWatchFolderIsWatchedWithItsNewSettings()
+        {
+            var client = Server.Private();
+            var folder = TestSupport.NewFolder("quameroer-update");
+            var id = AddFolder(client, folder);
+            var name = "updated-" + Guid.NewGuid().ToString("N");
+            var configuration = new ChannelFactory<IConfigurationService>(new BasicHttpBinding(),
+                new EndpointAddress($"http://localhost:{Server.LicensedPort}/ConfigurationService.svc")).CreateChannel();
+
+            configuration.UpdateDropbox(new DalleTra.Dropbox
+            {
+                Id = id, Name = name, Directory = folder, TemplateId = client.GetDropbox(id).TemplateId,
+                FilenameGlob = "*.mp4", Status = DalleTra.WatchFolderStatus.Processing
+            });
+
+            Assert.True(TaskAppears(client, Write(folder, "g.mp4"), 60));
+            Assert.Equal(name, client.GetDropbox(id).Name);
+            client.DeleteDropbox(new[] { id });
         }
 
         [Fact]

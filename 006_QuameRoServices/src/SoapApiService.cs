@@ -300,6 +300,9 @@ namespace QuameRo.Services
             {
                 u.session.Update(Dropbox);
             }
+
+            DropboxWatcher.Remove(Dropbox.Id);
+            DropboxWatcher.CreateWatcherInstance(Dropbox, false);
         }
 
         public void PauseDropbox(int[] DropboxIds)
@@ -1280,19 +1283,19 @@ namespace QuameRo.Services
 
                     if (Filter == ReportFilterType.QCFailedAndWarnings)
                     {
-                        var enums = new TaskCheckResult[] {TaskCheckResult.Warning};
+                        var enums = new TaskCheckResult[] {TaskCheckResult.Reject, TaskCheckResult.Warning};
                         q.SetParameterList("result", enums);
                     }
 
                     if (Filter == ReportFilterType.WarningsOnly)
                     {
-                        var enums = new TaskCheckResult[] {TaskCheckResult.Passed};
+                        var enums = new TaskCheckResult[] {TaskCheckResult.Warning};
                         q.SetParameterList("result", enums);
                     }
 
                     if (Filter == ReportFilterType.PassAndWarnings)
                     {
-                        var enums = new TaskCheckResult[] {TaskCheckResult.Reject, TaskCheckResult.Warning};
+                        var enums = new TaskCheckResult[] {TaskCheckResult.Passed, TaskCheckResult.Warning};
                         q.SetParameterList("result", enums);
                     }
 

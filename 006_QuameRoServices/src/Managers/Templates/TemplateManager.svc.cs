@@ -1932,6 +1932,7 @@ namespace QuameRo.Services.Managers.Templates
                 {
                     _Templates[template.Id] = template;
                 }
+                _nextTemplateId = _Templates.Keys.Max() + 1;
                 SaveTemplatesFile();
             }
         }
