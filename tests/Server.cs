@@ -23,8 +23,6 @@ namespace Quameroer.Tests
         public static int LicensedPort => _licensed.Value;
         public static int UnlicensedPort => _unlicensed.Value;
 
-        public static string Folder(int port) => Path.Combine(Path.GetTempPath(), "quameroer-server-" + port);
-
         public static PrivateServiceClient Private(int? port = null)
         {
             var binding = new BasicHttpBinding { MaxReceivedMessageSize = 104857600, SendTimeout = TimeSpan.FromMinutes(2) };
@@ -46,8 +44,7 @@ namespace Quameroer.Tests
 
         private static Process Launch(string licence, int port)
         {
-            var folder = Folder(port);
-            Directory.CreateDirectory(folder);
+            var folder = TestSupport.NewFolder("quameroer-server-" + port);
             TestSupport.Run(Database.Exe("SchemaGen.exe"), "", workDir: folder);
             Assert.Equal(0, TestSupport.LastExitCode);
 

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using DalleTra;
 using QuameRo.QuameRoerServer;
@@ -27,10 +28,16 @@ namespace Quameroer.Tests.ServerHost
             {
                 while (Runs(int.Parse(args[2])))
                     Thread.Sleep(1000);
+                // The embedded engine closes the database first: killed in the middle of a write, it
+                // leaves the database's shared memory (in /tmp/firebird) half written for the next user.
+                fb_shutdown(10000, -3);
                 Process.GetCurrentProcess().Kill();
             }
             Thread.Sleep(Timeout.Infinite);
         }
+
+        [DllImport("libfbclient.so.2")]
+        private static extern int fb_shutdown(uint timeout, int reason);
 
         private static bool Runs(int processId)
         {
