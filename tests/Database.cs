@@ -23,13 +23,14 @@ namespace Quameroer.Tests
 
         private static string Create()
         {
+            Environment.SetEnvironmentVariable("FIREBIRD_LOCK", TestSupport.NewFolder("quameroer-fb-lock"));
             var folder = Path.Combine(Path.GetTempPath(), "quameroer-db-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             SchemaGenOutput = TestSupport.Run(Exe("SchemaGen.exe"), "", workDir: folder);
             Assert.Equal(0, TestSupport.LastExitCode);
 
             var config = System.IO.File.ReadAllText(Exe("hibernate.cfg.xml"))
-                .Replace("Database=nhibernate.fdb", "Pooling=false;Database=" + Path.Combine(folder, "nhibernate.fdb"));
+                .Replace("Database=nhibernate.fdb", "Database=" + Path.Combine(folder, "nhibernate.fdb"));
             var configPath = Path.Combine(folder, "hibernate.cfg.xml");
             System.IO.File.WriteAllText(configPath, config);
             NHibernateHelper.Init(configurationFilePath: configPath);

@@ -55,6 +55,7 @@ namespace Quameroer.Tests
                 RedirectStandardOutput = true, RedirectStandardError = true
             };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            TestSupport.OwnFirebirdLock(psi);
             var process = Process.Start(psi);
             var log = new StreamWriter(Path.Combine(folder, "server.log")) { AutoFlush = true };
             process.OutputDataReceived += (s, e) => { lock (log) log.WriteLine(e.Data); };

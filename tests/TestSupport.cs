@@ -28,6 +28,7 @@ namespace Quameroer.Tests
                 WorkingDirectory = workDir ?? Path.GetDirectoryName(exe),
             };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            OwnFirebirdLock(psi);
             if (path != null)
                 psi.EnvironmentVariables["PATH"] = path + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH");
             using (var p = Process.Start(psi))
@@ -45,6 +46,14 @@ namespace Quameroer.Tests
         }
 
         public static int LastExitCode;
+
+        /// <summary>
+        /// Gives the program its own folder for Firebird's lock and shared-memory files (/tmp/firebird by
+        /// default): files left there by a program that was killed, or by another run, can make the
+        /// next program that opens a database wait for ever.
+        /// </summary>
+        public static void OwnFirebirdLock(ProcessStartInfo psi) =>
+            psi.EnvironmentVariables["FIREBIRD_LOCK"] = NewFolder("quameroer-fb-lock");
 
         /// <summary>Polls the condition every interval until it holds or the time is up; says whether it held.</summary>
         public static bool WaitUntil(Func<bool> condition, TimeSpan timeout, int intervalMilliseconds = 500)
