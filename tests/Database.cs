@@ -24,8 +24,7 @@ namespace Quameroer.Tests
         private static string Create()
         {
             Environment.SetEnvironmentVariable("FIREBIRD_LOCK", TestSupport.NewFolder("quameroer-fb-lock"));
-            var folder = Path.Combine(Path.GetTempPath(), "quameroer-db-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
+            var folder = TestSupport.NewFolder("quameroer-db");
             SchemaGenOutput = TestSupport.Run(Exe("SchemaGen.exe"), "", workDir: folder);
             Assert.Equal(0, TestSupport.LastExitCode);
 

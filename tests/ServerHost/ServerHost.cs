@@ -29,7 +29,7 @@ namespace Quameroer.Tests.ServerHost
                 while (Runs(int.Parse(args[2])))
                     Thread.Sleep(1000);
                 // The embedded engine closes the database first: killed in the middle of a write, it
-                // leaves the database's shared memory (in /tmp/firebird) half written for the next user.
+                // leaves the database's shared memory (in its Firebird lock folder) half written.
                 fb_shutdown(10000, -3);
                 Process.GetCurrentProcess().Kill();
             }
