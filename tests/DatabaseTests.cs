@@ -24,7 +24,8 @@ namespace Quameroer.Tests
                 task.AddAlert(new TaskAlert { Type = "Silence", Level = AlertLevel.AlWarning, BeginTime = new Time { TotalSeconds = 2 } });
                 id = (int)u.session.Save(task);
                 task.StreamInfo = new StreamInfo { Id = id, FileSize = 1234,
-                    VideoStreams = new VideoStreams { new VideoStreamInfo { Codec = "MPEG-2", FrameRate = 25 } } };
+                    VideoStreams = new VideoStreams { new VideoStreamInfo { Codec = "MPEG-2", FrameRate = 25 } },
+                    ExternalReferences = new List<string> { "ref.mxf" } };
                 u.session.Save(task.StreamInfo);
             }
             using (var u = new UnitOfWork())
@@ -35,6 +36,8 @@ namespace Quameroer.Tests
                 Assert.Equal(2, task.TaskAlerts.Single().BeginTime.TotalSeconds);
                 Assert.Equal(1234, task.StreamInfo.FileSize);
                 Assert.Equal("MPEG-2", task.StreamInfo.VideoStreams.Single().Codec);
+                // At the depth limit a collection of plain values is walked as it is.
+                Assert.Equal("ref.mxf", task.StreamInfo.UnproxyObjectTree(NHibernateHelper.GetSessionFactory(), 0).ExternalReferences.Single());
             }
             Assert.Equal("11", Setting.GetSetting(Setting.SETTING_KEY_SCHEMA_VERSION));
             using (var u = new UnitOfWork())
@@ -42,19 +45,36 @@ namespace Quameroer.Tests
         }
 
         [Fact]
+        public void AUnitOfWorkWhoseCommitFailsSaysSoAndTheNextOneRuns()
+        {
+            // An update of a row that is not there fails at the commit.
+            Assert.ThrowsAny<Exception>(() => { using (var u = new UnitOfWork()) u.session.Update(new Setting { Id = -1, SettingKey = "missing" }); });
+            Assert.ThrowsAny<Exception>(() => { using (var u = new UnitOfWorkSerial()) u.session.Update(new Setting { Id = -1, SettingKey = "missing" }); });
+            Assert.Equal("11", Setting.GetSetting(Setting.SETTING_KEY_SCHEMA_VERSION));
+        }
+
+        [Fact]
         public void SchemaGenUpgradeKeepsTheDataAndOtherArgumentsAreRefused()
         {
-            int id;
+            int id, dppId;
             using (var u = new UnitOfWork())
+            {
                 id = (int)u.session.Save(new Task { Filename = "kept.mxf", StartedDate = DateTime.Now, CompletedDate = DateTime.Now });
-            Setting.SetSetting(Setting.SETTING_KEY_SCHEMA_VERSION, "10");
+                // A UK DPP row whose metadata has no video stream info, so no frame rate.
+                dppId = (int)u.session.Save(new UkDppType { TotalProgrammeDuration = 10 });
+            }
+            Setting.SetSetting(Setting.SETTING_KEY_SCHEMA_VERSION, "9");
 
             var output = TestSupport.Run(Database.Exe("SchemaGen.exe"), "--upgrade", workDir: Database.Folder);
-            Assert.Equal(0, TestSupport.LastExitCode);
-            Assert.Contains("From schema: 10, to schema: 11", output);
+            Assert.True(TestSupport.LastExitCode == 0, output);
+            Assert.Contains("From schema: 9, to schema: 11", output);
             Assert.Equal("11", Setting.GetSetting(Setting.SETTING_KEY_SCHEMA_VERSION));
             using (var u = new UnitOfWork())
+            {
                 Assert.Equal("kept.mxf", u.session.Get<Task>(id).Filename);
+                Assert.Equal(10, u.session.Get<UkDppType>(dppId).TotalProgrammeDuration);
+                Assert.Equal("10", u.session.Get<UkDppType>(dppId).TotalProgrammeDurationStr);
+            }
 
             TestSupport.Run(Database.Exe("SchemaGen.exe"), "--other", workDir: Database.Folder);
             Assert.Equal(2, TestSupport.LastExitCode);

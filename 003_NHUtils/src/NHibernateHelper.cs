@@ -105,10 +105,10 @@ namespace NHUtils {
 
             // GetCurrentSession throws when no session is bound to the current context, and the
             // catch then opens a fresh session instead.
-            try {
-                //this should be the only time the session object gets created
-                Init();
+            //this should be the only time the session object gets created
+            Init();
 
+            try {
                 session = sessionFactory.GetCurrentSession();
             }
             catch {

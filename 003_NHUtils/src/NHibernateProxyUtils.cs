@@ -55,8 +55,8 @@ namespace NHUtils {
             Type persistentType = GetUnproxiedType(persistentObject);
             IClassMetadata classMetadata = sessionFactory.GetClassMetadata(persistentType);
 
-            //Stop, here be cycles
-            if (maxDepth < 0) {
+            //Stop, here be cycles; an unmapped value such as a string is returned as it is
+            if (maxDepth < 0 && classMetadata != null) {
                 //Only create a dummy version
                 return CreatePlaceholder(persistentObject, persistentType, classMetadata);
             }

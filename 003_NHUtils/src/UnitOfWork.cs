@@ -26,8 +26,17 @@ namespace NHUtils {
             // Wraps one transaction; the whole body of the using block commits together when it is
             // disposed.
             UnitOfWorkSerial.m.WaitOne();
-            session = NHibernateHelper.GetCurrentSession();
-            tx = session.BeginTransaction();
+            try {
+                session = NHibernateHelper.GetCurrentSession();
+                tx = session.BeginTransaction();
+            }
+            catch {
+                // No object is handed out to dispose, so the session and the mutex are let go here.
+                if (session != null)
+                    session.Close();
+                UnitOfWorkSerial.m.ReleaseMutex();
+                throw;
+            }
 
         }
 
@@ -37,17 +46,21 @@ namespace NHUtils {
         /// </summary>
         public void Dispose() {
             try {
-                // A commit failure is logged and swallowed, so the caller never learns its changes
-                // were not saved.
+                // A commit failure is logged and thrown on, so the caller learns its changes were
+                // not saved.
                 tx.Commit();
             }
             catch (Exception e) {
                 VCUtils.VCUtils.LogError("tx.Commit(): " + e);
+                // The failed session still holds its connection; it is closed with it.
+                session.Close();
+                throw;
             }
-
-            // close and get rid of this session object
-            NHibernateHelper.CloseSession();
-            UnitOfWorkSerial.m.ReleaseMutex();
+            finally {
+                // close and get rid of this session object
+                NHibernateHelper.CloseSession();
+                UnitOfWorkSerial.m.ReleaseMutex();
+            }
         }
     }
 }

@@ -36,9 +36,8 @@ namespace NHUtils {
         /// </summary>
         public UnitOfWorkSerial() {
             try {
-                // If the constructor fails after this wait, the mutex is released here, but
-                // Dispose will still try to commit a null transaction and release again; both
-                // failures are only logged.
+                // If the constructor fails after this wait, the mutex is released here and the
+                // failure is thrown on, so no unit of work is handed out.
                 m.WaitOne();
 
                 session = NHibernateHelper.GetCurrentSession();
@@ -46,6 +45,8 @@ namespace NHUtils {
             }
             catch (Exception e) {
                 VCUtils.VCUtils.LogError("Problem starting tx, releasing mutex. " + e);
+                if (session != null)
+                    session.Close();
 
                 try {
                     m.ReleaseMutex();
@@ -54,6 +55,7 @@ namespace NHUtils {
                     // ignore. this happens probably because we don't own this mutex at this point. sigh.
                     VCUtils.VCUtils.LogError("Problem releasing mutex in UnitOfWorkSerial ctor.");
                 }
+                throw;
             }
         }
 
@@ -64,13 +66,16 @@ namespace NHUtils {
         public void Dispose() {
             try {
                 tx.Commit();
-                // The session is closed only after a successful commit; on failure it stays open.
-                NHibernateHelper.CloseSession();
             }
             catch (Exception e) {
                 VCUtils.VCUtils.LogError("tx.Commit(): " + e);
+                // The failed session still holds its connection; it is closed with it.
+                session.Close();
+                throw;
             }
             finally {
+                // The session is closed whether or not the commit succeeded.
+                NHibernateHelper.CloseSession();
                 try {
                     // A Mutex is owned by a thread, so Dispose must run on the thread that
                     // constructed this object or the release throws.

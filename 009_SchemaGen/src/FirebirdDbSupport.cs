@@ -17,9 +17,10 @@ namespace SchemaGen
         {
             try
             {
-                // Opening a connection is the only existence test; the connection is never closed
-                // here, and any failure, not just a missing file, counts as no database.
-                new FbConnection(connectionstring).Open();
+                // Opening a connection is the only existence test, and any failure, not just a
+                // missing file, counts as no database.
+                using (var connection = new FbConnection(connectionstring))
+                    connection.Open();
                 Console.WriteLine("Database found, will attempt to perform upgrade.");
                 return true;
             }

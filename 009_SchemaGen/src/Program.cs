@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 using NHibernate.Cfg;
 using NHibernate.Mapping.Attributes;
@@ -248,9 +249,9 @@ namespace SchemaGen
                     sql += "SELECT ID FROM AS11 WHERE UKDPP = " + ids[i].ToString();
                     sql += "))))";
 
-                    // Takes the first frame rate found through the AS11 metadata of this row; no
-                    // rows makes the [0] index throw.
-                    double framerate = work.session.CreateSQLQuery(sql).List<double>()[0];
+                    // Takes the first frame rate found through the AS11 metadata of this row; with
+                    // no video stream info the rate is 0 and only the frame field counts.
+                    double framerate = work.session.CreateSQLQuery(sql).List<double>().FirstOrDefault();
                     int duration = GetDurationFromTimecode(str, framerate);
                     durations.Add(duration);
                     executeSQL("UPDATE UKDPP SET TOTALPROGRAMMEDURATIONSTR = :value WHERE ID = " + ids[i].ToString(), str);
@@ -298,7 +299,7 @@ namespace SchemaGen
                     sql += "SELECT ID FROM AS11 WHERE ID = " + oldIds[i].ToString();
                     sql += "))))";
 
-                    double framerate = work.session.CreateSQLQuery(sql).List<double>()[0];
+                    double framerate = work.session.CreateSQLQuery(sql).List<double>().FirstOrDefault();
 
                     int duration = GetDurationFromTimecode(str, framerate);
                     durations.Add(duration);
