@@ -49,6 +49,7 @@ namespace Quameroer.Tests
             var client = Server.Private();
             Assert.Equal(RoleLevel.viewer, client.GetRoleLevel("viewer", Passphrase("viewer")));
             Assert.Equal(RoleLevel.NotLoggedIn, client.GetRoleLevel("viewer", Passphrase("wrong")));
+            Assert.Equal(RoleLevel.NotLoggedIn, client.GetRoleLevel("admin", Passphrase("viewer")));
 
             client.SetPassword("viewer", Passphrase("changed"));
             Assert.Equal(RoleLevel.viewer, client.GetRoleLevel("viewer", Passphrase("changed")));

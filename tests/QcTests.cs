@@ -1,7 +1,12 @@
+extern alias Services;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using Services::QuameRo.Services.Managers;
+using Services::QuameRo.Services.Managers.Tasks;
 using www.quamero.com.services;
 using Xunit;
 
@@ -154,6 +159,33 @@ namespace Quameroer.Tests
             Assert.Equal(TaskCheckResult.Failed, task.CheckResult);
             Assert.Contains(client.GetAlerts(taskId), a => a.Detail == "Task was stopped by user.");
             Assert.Null(client.GetActionProgress(handle));
+        }
+
+        private class ReenteringRunner : IEndTaskDeferredRunner
+        {
+            public EndTaskDeferredManager Manager;
+            public int Runs;
+
+            // A second EndTask for the task arrives while the first is ending it.
+            public void EndTask(int taskId, DalleTra.EndTaskType endTaskType)
+            {
+                if (++Runs == 1)
+                    Assert.Throws<KeyNotFoundException>(() => Manager.EndTask(taskId));
+            }
+        }
+
+        [Fact]
+        public void ATaskIsEndedOnceAndItsPostProcessArgumentsTakeEveryVariableForm()
+        {
+            var runner = new ReenteringRunner();
+            runner.Manager = new EndTaskDeferredManager(runner);
+            runner.Manager.EnqueueTaskForEnding(5, new DalleTra.EndTaskType());
+            runner.Manager.EndTask(5);
+            Assert.Equal(1, runner.Runs);
+
+            var expand = typeof(TaskManager).GetMethod("ExpandVars", BindingFlags.NonPublic | BindingFlags.Static);
+            var map = new Dictionary<string, List<string>> { { "in", new List<string> { "a.mxf" } }, { "out", new List<string> { "b.html", "c.mxf" } } };
+            Assert.Equal("run a.mxf b.html \"b.html\" \"c.mxf\" c.mxf", expand.Invoke(null, new object[] { "run ${in} ${out/*} ${out/*/*} ${out/mxf}", map }));
         }
     }
 }

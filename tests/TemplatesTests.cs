@@ -1,3 +1,4 @@
+extern alias Services;
 using System;
 using System.IO;
 using System.Linq;
@@ -5,6 +6,9 @@ using System.Net;
 using System.Net.Http;
 using System.Runtime.Serialization;
 using System.ServiceModel;
+using System.Text;
+using System.Xml;
+using Services::QuameRo.Services.Managers.Templates;
 using Xunit;
 
 namespace Quameroer.Tests
@@ -137,6 +141,26 @@ namespace Quameroer.Tests
             client.NewTemplate();
 
             Assert.Contains(client.ListTemplates(), t => t.Id == restored.Id && t.Name == template.Name);
+        }
+
+        [Fact]
+        public void AnUpgradeChangesEachOldTemplateInTheFileAndOnlyTheOldOnes()
+        {
+            // Version 18 gets the layout and freeze frame steps, in both of its video tests; version 27 none.
+            const string xml = "<Templates xmlns=\"http://www.quamero.com/services\" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\">"
+                + "<Template><Version>18</Version><VideoTests>"
+                + "<VideoTest><FreezeFrameTest><Sensitivity>Low</Sensitivity></FreezeFrameTest></VideoTest>"
+                + "<VideoTest><FreezeFrameTest><Sensitivity>High</Sensitivity></FreezeFrameTest></VideoTest></VideoTests>"
+                + "<AudioTests/><AudioLayoutTest><LayoutType>LayoutTypeFixed</LayoutType></AudioLayoutTest></Template>"
+                + "<Template><Version>27</Version><AudioLayoutTest><LayoutType>LayoutTypeFixed</LayoutType></AudioLayoutTest></Template></Templates>";
+
+            var upgraded = new XmlDocument();
+            upgraded.Load(new TemplateManager().UpgradeTemplates(new MemoryStream(Encoding.UTF8.GetBytes(xml))));
+
+            var ns = new XmlNamespaceManager(upgraded.NameTable);
+            ns.AddNamespace("ns", "http://www.quamero.com/services");
+            Assert.Equal(new[] { "25", "100" }, upgraded.SelectNodes("//ns:FreezeFrameTest/ns:Sensitivity", ns).Cast<XmlNode>().Select(n => n.InnerText));
+            Assert.Equal(new[] { "LayoutTypeFixedIgnoreStartAndEnd", "LayoutTypeFixed" }, upgraded.SelectNodes("//ns:LayoutType", ns).Cast<XmlNode>().Select(n => n.InnerText));
         }
     }
 }

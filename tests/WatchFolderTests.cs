@@ -45,6 +45,9 @@ namespace Quameroer.Tests
             Directory.CreateDirectory(Path.Combine(folder, "package"));
             var manifest = Path.Combine(folder, "package", "manifest.xml");
             System.IO.File.WriteAllText(manifest, "<manifest xmlns=\"http://www.amwa.tv/as-02/1.0/manifest\"/>");
+            // A folder whose manifest is not well-formed XML stops nothing else.
+            Directory.CreateDirectory(Path.Combine(folder, "broken"));
+            System.IO.File.WriteAllText(Path.Combine(folder, "broken", "manifest.xml"), "<manifest");
             Assert.True(TaskAppears(client, clip, 60));
             Assert.True(TaskAppears(client, manifest, 30));
             Assert.Single(client.GetTasks(null, null), t => t.Filename == clip);

@@ -18,21 +18,25 @@ namespace QuameRo.Services
 
         public void Output(object sendingProcess, DataReceivedEventArgs outLine)
         {
-            if (output.Length > MaxLen)
+            // stdout and stderr arrive on two threads at once
+            lock (output)
             {
-                // Ignore extra output after max length hit.
-                return;
-            }
+                if (output.Length > MaxLen)
+                {
+                    // Ignore extra output after max length hit.
+                    return;
+                }
 
-            // Collect the command output.
-            if (outLine.Data != null)
-            {
-                output.Append(outLine.Data + "\n");
-            }
+                // Collect the command output.
+                if (outLine.Data != null)
+                {
+                    output.Append(outLine.Data + "\n");
+                }
 
-            if ( output.Length > MaxLen )
-            {
-                output.Append( "\n\n<output truncated>" );
+                if ( output.Length > MaxLen )
+                {
+                    output.Append( "\n\n<output truncated>" );
+                }
             }
         }
 
@@ -84,11 +88,14 @@ namespace QuameRo.Services
                 try
                 {
                     atsService.PostProcessingFinished(taskId, errorMessage);
+                    atsService.Close();
                 }
                 catch ( Exception e )
                 {
                     VCUtils.VCUtils.LogError( "Exception calling PostProcessingFinished: {0}", e );
+                    atsService.Abort();
                 }
+                process.Dispose();
             }
         }
     }

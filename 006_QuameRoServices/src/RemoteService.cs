@@ -132,11 +132,12 @@ namespace QuameRo.Services
 						{
 							Directory.Move( From, To );
 						}
-						// This exception comes from using Directory.Move on multiple volumes. Try
-						// again, but do a copy + deletion instead.
+						// Where the two paths have different roots, this exception comes from using
+						// Directory.Move on multiple volumes (in any language). Try again, but do a
+						// copy + deletion instead.
 						catch ( IOException e )
 						{
-							if ( e.Message == @"Source and destination path must have identical roots. Move will not work across volumes." )
+							if ( !string.Equals( Path.GetPathRoot( Path.GetFullPath( From ) ), Path.GetPathRoot( Path.GetFullPath( To ) ), StringComparison.OrdinalIgnoreCase ) )
 							{
 								CopyDir( new DirectoryInfo( From ), new DirectoryInfo( To ) );
 								Directory.Delete( From, true );
@@ -256,7 +257,8 @@ namespace QuameRo.Services
         {
             lock (_pubClients)
             {
-                if (_pubClients.ContainsKey(nodeNamePrimary))
+                // A client faulted by a failed call is replaced, so the node can be reached again.
+                if (_pubClients.ContainsKey(nodeNamePrimary) && _pubClients[nodeNamePrimary].State != CommunicationState.Faulted)
                 {
                     return _pubClients[nodeNamePrimary];
                 }

@@ -448,7 +448,7 @@ namespace QuameRo.Services
 
                 foreach (DalleTra.Role role in roles)
                 {
-                    if (Convert.ToBase64String(role.Passphrase).Equals(pass))
+                    if (role.User == user && Convert.ToBase64String(role.Passphrase).Equals(pass))
                     {
                         return role.Level;
                     }
@@ -1394,7 +1394,7 @@ namespace QuameRo.Services
         {
             using (var trace = new VCUtils.Instrument())
             {
-                var tag = GetTaskById(taskId).StreamInfo;
+                var tag = GetTaskById(taskId)?.StreamInfo;
                 return NHibernateProxyUtils.UnproxyObjectTree(tag, HibernateUtils.GetSessionFactory(), 99);
             }
         }
@@ -1741,7 +1741,8 @@ namespace QuameRo.Services
                 string.Format("No filter was specified for {0}", operation));
             if (_actionResults == null)
             {
-                _actionResults = new ConcurrentDictionary<Guid, ActionResult>();
+                // Only the first of two concurrent calls sets it, so neither loses its handle.
+                Interlocked.CompareExchange(ref _actionResults, new ConcurrentDictionary<Guid, ActionResult>(), null);
             }
 
             var handle = Guid.NewGuid();
@@ -2316,6 +2317,10 @@ namespace QuameRo.Services
             using (var u = new NHUtils.UnitOfWork())
             {
                 DalleTra.Task tmp = u.session.Get<DalleTra.Task>(Id);
+                if (tmp == null)
+                {
+                    return;
+                }
 
                 TaskCheckResult oldResult = tmp.CheckResult;
                 if (tmp.OriginalResult == null)
@@ -2380,6 +2385,10 @@ namespace QuameRo.Services
             {
                 DalleTra.Task tmp = u.session.Get<DalleTra.Task>(TaskId);
                 int alertInd = -1;
+                if (tmp == null)
+                {
+                    return;
+                }
 
                 for (int i = 0; i < tmp.TaskAlerts.Count; i++)
                 {
@@ -2573,10 +2582,12 @@ namespace QuameRo.Services
                 try
                 {
                     rs.DeleteDirectoryRemote(deldir);
+                    rs.Close();
                 }
                 catch (Exception ex)
                 {
                     VCUtils.VCUtils.LogWarn("Failed to delete directory {0} with exception {1}", deldir, ex);
+                    rs.Abort();
                 }
             }
         }

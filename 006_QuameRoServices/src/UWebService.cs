@@ -23,23 +23,25 @@ namespace QuameRo.Services
 
         public override void Startup()
         {
-            StreamReader sr = new StreamReader(File.Open(VCUtils.VCUtils.GetOurLocation() + @"\mime.types", FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
-            char[] sep = new char[2] { ' ', '\t' };
-            while (!sr.EndOfStream)
+            using (StreamReader sr = new StreamReader(File.Open(VCUtils.VCUtils.GetOurLocation() + @"\mime.types", FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
             {
-                string line = sr.ReadLine();
-                if (Regex.Matches(line, "^#").Count != 1)
+                char[] sep = new char[2] { ' ', '\t' };
+                while (!sr.EndOfStream)
                 {
-                    string[] mt = line.Split(sep, StringSplitOptions.RemoveEmptyEntries);
-                    if (mt.Length > 1)
+                    string line = sr.ReadLine();
+                    if (Regex.Matches(line, "^#").Count != 1)
                     {
-                        for (int i = 1; i < mt.Length; i++)
+                        string[] mt = line.Split(sep, StringSplitOptions.RemoveEmptyEntries);
+                        if (mt.Length > 1)
                         {
-                            try
+                            for (int i = 1; i < mt.Length; i++)
                             {
-                                mimetypes.Add(mt[i], mt[0]); ;
+                                try
+                                {
+                                    mimetypes.Add(mt[i], mt[0]); ;
+                                }
+                                catch (ArgumentException) { }
                             }
-                            catch (ArgumentException) { }
                         }
                     }
                 }
@@ -94,10 +96,12 @@ namespace QuameRo.Services
             if (!fn.StartsWith(guiPrefix, StringComparison.OrdinalIgnoreCase))
             {
                 error = string.Format("Access to {0} denied", fn);
+                WebOperationContext.Current.OutgoingResponse.StatusCode = HttpStatusCode.Forbidden;
             }
             else if (!_webContentManager.ResourceExists(fn))
             {
                 error = string.Format("File {0} does not exist", fn);
+                WebOperationContext.Current.OutgoingResponse.StatusCode = HttpStatusCode.NotFound;
             }
 
             if (error != null)

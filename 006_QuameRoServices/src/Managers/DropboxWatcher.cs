@@ -373,11 +373,18 @@ namespace QuameRo.Services.Managers
         private Dictionary<DirectoryInfo, Package> SafeGetPackages(DirectoryInfo directory) {
             Dictionary<DirectoryInfo, Package> packageDirectories = new Dictionary<DirectoryInfo, Package>();
 
-            // Unlike the other Safe helpers, this catches nothing, so a permission error here
-            // aborts the whole listing.
-            foreach (DirectoryInfo di in directory.EnumerateDirectories()) {
+            // A folder that can't be read, or whose manifest is not well-formed XML, is kept
+            // as a package that is not ready: it is skipped this poll and looked at again next.
+            foreach (DirectoryInfo di in SafeGetSubdirectories(directory)) {
                 Package pkg = new Package() { Manifest = null, IsReady = false };
-                pkg.IsReady = TryGetPackage(di, out pkg.Manifest);
+                try {
+                    pkg.IsReady = TryGetPackage(di, out pkg.Manifest);
+                }
+                catch (Exception e) when (e is UnauthorizedAccessException || e is System.Security.SecurityException || e is DirectoryNotFoundException || e is XmlException) {
+                    VCUtils.VCUtils.LogWarn("Watcher skipped folder {0}: {1}", di.FullName, e.Message);
+                    packageDirectories[di] = pkg;
+                    continue;
+                }
                 if (pkg.Manifest != null) {
                     packageDirectories[di] = pkg;
                 }
@@ -560,7 +567,6 @@ namespace QuameRo.Services.Managers
                                 continue;
                             }
 
-                            SeenFileHashes.Add(seenFile);
                             // Clearing the entry stops an old count carrying over if the path is
                             // reused.
                             Filesizes.Remove(filename);
@@ -568,6 +574,9 @@ namespace QuameRo.Services.Managers
                             VCUtils.VCUtils.LogDebug("File marked stable: {0}", filename);
 
                             DropboxWatcher._ts.NewTaskInternal(filename, Dropbox_inst.TemplateId, TaskFileSourceType.TaskFileSourceTypeFilesystem, Dropbox_inst.Id);
+                            // Marked seen only once its task exists, so a file whose task could
+                            // not be created is tried again at the next scan.
+                            SeenFileHashes.Add(seenFile);
                         }
                         else
                     {

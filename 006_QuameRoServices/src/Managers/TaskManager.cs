@@ -60,30 +60,37 @@ namespace QuameRo.Services.Managers
             // activity is older than the configured inactivity limit is stopped as KILLED.
             _inactiveTaskWatcher = new Timer((Object e) =>
             {
-                List<int> killMeTaskIds = null;
-
-                foreach (Task task in _taskRepository.GetTasksWithStatus(TaskStatus.Processing))
+                try
                 {
-                    var ats = _ats.Get(task.Id);
-                    // Started tasks with no Ats entry on this server are skipped; their inactivity
-                    // cannot be measured here.
-                    if (ats == null)
-                        continue;
-                    // Whole minutes, truncated: 5 minutes 59 seconds counts as 5, so with a limit
-                    // of 5 the task is only killed once 6 minutes have passed.
-                    var minutesSinceLastActive = (int)DateTime.Now.Subtract(ats.LastActiveAt).TotalMinutes;
-                    if (minutesSinceLastActive > SoapApiService.GetInstance().GetGuiConfig().TaskInactiveMinutes)
+                    List<int> killMeTaskIds = null;
+
+                    foreach (Task task in _taskRepository.GetTasksWithStatus(TaskStatus.Processing))
                     {
-                        // The list is only created when needed, so Stop is called only when at
-                        // least one task has timed out.
-                        if (killMeTaskIds == null) killMeTaskIds = new List<int>();
-                        killMeTaskIds.Add(task.Id);
+                        var ats = _ats.Get(task.Id);
+                        // Started tasks with no Ats entry on this server are skipped; their inactivity
+                        // cannot be measured here.
+                        if (ats == null)
+                            continue;
+                        // Whole minutes, truncated: 5 minutes 59 seconds counts as 5, so with a limit
+                        // of 5 the task is only killed once 6 minutes have passed.
+                        var minutesSinceLastActive = (int)DateTime.Now.Subtract(ats.LastActiveAt).TotalMinutes;
+                        if (minutesSinceLastActive > SoapApiService.GetInstance().GetGuiConfig().TaskInactiveMinutes)
+                        {
+                            // The list is only created when needed, so Stop is called only when at
+                            // least one task has timed out.
+                            if (killMeTaskIds == null) killMeTaskIds = new List<int>();
+                            killMeTaskIds.Add(task.Id);
+                        }
                     }
+
+                    if (killMeTaskIds != null)
+                        SoapApiService.GetInstance().Stop(killMeTaskIds.ToArray(), AtsStatus.StoppedDueToInactivity);
                 }
-
-                if (killMeTaskIds != null)
-                    SoapApiService.GetInstance().Stop(killMeTaskIds.ToArray(), AtsStatus.StoppedDueToInactivity);
-
+                catch (Exception ex)
+                {
+                    // A failed tick is logged; an exception on a timer thread would end the server.
+                    VCUtils.VCUtils.LogError("Inactive task check failed: " + ex);
+                }
             }, null, TimeSpan.FromSeconds(0), TimeSpan.FromSeconds(10));
         }
 
@@ -309,7 +316,8 @@ namespace QuameRo.Services.Managers
 
                 if (matches.Count == 0 && vars != null)
                 {
-                    Regex r = new Regex(re + "$", RegexOptions.IgnoreCase);
+                    // A lone * (as in @/* and @/*/*) matches every value.
+                    Regex r = new Regex((re == "*" ? "" : re) + "$", RegexOptions.IgnoreCase);
 
                     foreach (string s in vars)
                     {
@@ -637,7 +645,7 @@ namespace QuameRo.Services.Managers
                 string filename = ReportManager.GetReportName(new List<Task> { t }, ro.ReportNameFormat);
                 string fn = null;
                 // With no usable directory, fn stays null and the report is not written to disk.
-                if (ro.DirectoryEnable && dir != null)
+                if (ro.DirectoryEnable && !string.IsNullOrEmpty(dir))
                 {
                     fn = Path.Combine(dir, filename);
                     VCUtils.VCUtils.LogInfo("Filename will be {0}", fn);
@@ -1376,6 +1384,7 @@ namespace QuameRo.Services.Managers
                     Template te = GetTemplate(task.TemplateId);
 
                     atsPid = proxy.StartProcessRemote(gridConfig.PrimaryNodeHost, nodeId, remoteEndpoint);
+                    proxy.Close();
                 }
                 catch (Exception e)
                 {

@@ -26,7 +26,10 @@ namespace QuameRo.Services.Managers.Email
                 smtp.Credentials = cache.GetCredential(config.EmailServerHost, port, config.EmailServerCredentialsType.ToString());
             }
 
-            smtp.Send(message);
+            using (smtp)
+            {
+                smtp.Send(message);
+            }
         }
     }
 }

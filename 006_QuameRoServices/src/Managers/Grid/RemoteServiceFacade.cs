@@ -19,7 +19,10 @@ namespace QuameRo.Services.Managers.Grid
 
         public www.quamero.com.services.LicenceConfig GetRemoteLicenceConfig(string nodeName)
         {
-            return new global::RemoteServiceClient(new BasicHttpBinding(), GetEndPointAddress(nodeName)).GetLicenceConfigRemote();
+            var client = new global::RemoteServiceClient(new BasicHttpBinding(), GetEndPointAddress(nodeName));
+            var licenceConfig = client.GetLicenceConfigRemote();
+            client.Close();
+            return licenceConfig;
         }
 
         public void TryDeleteDirectoryRemote(string path, string nodeName)
@@ -29,11 +32,13 @@ namespace QuameRo.Services.Managers.Grid
             try
             {
                 remoteServiceClient.DeleteDirectoryRemote(path);
+                remoteServiceClient.Close();
             }
             catch (Exception e)
             {
                 // Failure here is only logged; the caller carries on.
                 _logger.Warn("Unable to remove directory {0} on node {1}. Exception: {2}", path, nodeName, e);
+                remoteServiceClient.Abort();
             }
         }
 
@@ -45,7 +50,9 @@ namespace QuameRo.Services.Managers.Grid
         public string[] GetAllFilesRemote(string path, string nodeName)
         {
             RemoteServiceClient client = new RemoteServiceClient(new BasicHttpBinding(), GetEndPointAddress(nodeName));
-            return client.GetAllFilesRemote(path);
+            var files = client.GetAllFilesRemote(path);
+            client.Close();
+            return files;
         }
 
         public void MoveFileRemote(string sourcePath, string destinationPath, string nodeName)
@@ -53,18 +60,22 @@ namespace QuameRo.Services.Managers.Grid
             // The send timeout is 8 hours because moving large files can take that long.
             RemoteServiceClient client = new RemoteServiceClient(new BasicHttpBinding() { SendTimeout = new TimeSpan(8, 0, 0) }, GetEndPointAddress(nodeName));
             client.MoveFileRemote(sourcePath, destinationPath);
+            client.Close();
         }
 
         public void DeleteFileRemote(string path, string nodeName)
         {
             RemoteServiceClient client = new RemoteServiceClient(new BasicHttpBinding(), GetEndPointAddress(nodeName));
             client.DeleteFileRemote(path);
+            client.Close();
         }
 
         public bool PrimaryContactable(string nodeNameSecondary, string nodeNamePrimary)
         {
             RemoteServiceClient client = new RemoteServiceClient(new BasicHttpBinding(), GetEndPointAddress(nodeNameSecondary));
-            return client.PrimaryContactable(nodeNamePrimary);
+            var contactable = client.PrimaryContactable(nodeNamePrimary);
+            client.Close();
+            return contactable;
         }
     }
 }

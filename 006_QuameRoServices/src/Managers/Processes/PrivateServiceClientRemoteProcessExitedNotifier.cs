@@ -18,12 +18,14 @@ namespace QuameRo.Services.Managers.Processes
                 // Failures are logged and swallowed; the caller is never told the notification
                 // failed.
                 privateServiceClient.RemoteReaper(nodeId, processId);
+                privateServiceClient.Close();
             }
             catch (Exception e)
             {
                 var logMessage = string.Format("Unable to update Master Node [{0}] that process ID [{1}] has exited on node [{2}].", masterNodeId, processId, nodeId);
                 VCUtils.VCUtils.LogWarn(logMessage);
                 VCUtils.VCUtils.LogError("{0}{3}Exception: {1}{3}.Stack trace: {2}{3}", logMessage, e.Message, e.StackTrace, Environment.NewLine);
+                privateServiceClient.Abort();
             }
         }
     }

@@ -163,6 +163,7 @@ namespace QuameRo.Services.Managers.Tasks
                 // The post-processing command runs on the node that ran the analysis, reached
                 // through its remote service.
                 client.StartPostProcessProcessRemote(_taskId, postProcCommand, postProcArgs, andDeleteFiles);
+                client.Close();
             }
         }
     }

@@ -40,7 +40,9 @@ namespace QuameRo.Services.Managers.Tasks
             {
                 if(endTaskTypeMap.TryGetValue(taskId, out endTaskType))
                 {
-                    //We're doing it
+                    //We're doing it; removed under the same lock, so a second EndTask call for
+                    //this task finds nothing and does not start it again
+                    endTaskTypeMap.Remove(taskId);
                     canProceed = true;
                 }
             }
@@ -54,13 +56,6 @@ namespace QuameRo.Services.Managers.Tasks
                 // EndTask with a task id that was never enqueued throws, and nothing is started.
                 throw new KeyNotFoundException(string.Format("Unable to find taskID [{0}] in dictionary of tasks to end.", taskId));
 			}
-
-            // Removed after the runner is started, so a second EndTask call arriving before then
-            // would start the task a second time.
-            lock (_mapLock)
-            {
-                endTaskTypeMap.Remove(taskId);
-            }
         }
 
         public int GetQueuedTaskCount()

@@ -40,7 +40,9 @@ namespace QuameRo.Services.Managers.Templates
                 var templates = LoadTemplatesFromFile(templateFileName);
                 if (templates == null)
                 {
-                    SaveTemplatesFile();
+                    // Only a missing file is started empty; one that fails to load is kept as it is.
+                    if (!File.Exists(templateFileName))
+                        SaveTemplatesFile();
                 }
                 else
                 {
@@ -465,7 +467,7 @@ namespace QuameRo.Services.Managers.Templates
 
         private static void UpdateLayoutTests(XmlNode template, XmlNamespaceManager nsmgr)
         {
-            var testNodes = template.SelectNodes("//*[contains(name(), 'LayoutTest') and not(@i:nil='true')]", nsmgr);
+            var testNodes = template.SelectNodes(".//*[contains(name(), 'LayoutTest') and not(@i:nil='true')]", nsmgr);
             foreach (XmlNode node in testNodes)
             {
                 if (node == null)
@@ -601,8 +603,7 @@ namespace QuameRo.Services.Managers.Templates
         private static void ReplaceFreezeFrameSensitivityWithValue(XmlNode template, XmlNamespaceManager nsmgr)
         {
             var freezeFrameTest = ".//ns:VideoTests/ns:VideoTest/ns:FreezeFrameTest[not(@i:nil='true')]";
-            var freezeFrameElement = template.SelectSingleNode(freezeFrameTest, nsmgr);
-            if (freezeFrameElement != null)
+            foreach (XmlNode freezeFrameElement in template.SelectNodes(freezeFrameTest, nsmgr))
             {
                 var sensitivity = freezeFrameElement.SelectSingleNode("./ns:Sensitivity", nsmgr);
                 if (sensitivity != null)
@@ -1940,7 +1941,10 @@ namespace QuameRo.Services.Managers.Templates
         public void BackupTemplates(string directory, string dateTime)
         {
             string filename = Path.Combine(directory, "templates-backup-" + dateTime + ".xml");
-            File.Copy(templateFileName, filename);
+            lock (templatesMtx)
+            {
+                File.Copy(templateFileName, filename);
+            }
         }
     }
 }
