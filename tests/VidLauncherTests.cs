@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using Microsoft.Win32;
 using Xunit;
@@ -107,6 +109,28 @@ namespace Quameroer.Tests
             var thrown = Assert.Throws<TargetInvocationException>(() => launcher.GetType().GetMethod("Launch").Invoke(launcher, new[] { info }));
 
             Assert.EndsWith(error, thrown.InnerException.Message);
+        }
+
+        [Fact]
+        public void ASwitchAlreadyOpenOnTheVideoIsReusedWhileAStaleEntryIsDropped()
+        {
+            var map = Path.Combine(Path.GetTempPath(), "port_file_map.csv");
+            var running = new TcpListener(IPAddress.Loopback, 960);
+            running.Start();
+            try
+            {
+                System.IO.File.WriteAllLines(map, new[] { "/media/stale.mxf,955", "/media/running.mxf,960" });
+                var launcher = Activator.CreateInstance(Assembly.LoadFrom(Exe).GetType("VidLauncher.SwitchLauncher"), BindingFlags.Public | BindingFlags.Instance, null, new object[] { true }, null);
+                var port = (Tuple<int, bool>)launcher.GetType().GetMethod("GetFilePort", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(launcher, new object[] { "/media/running.mxf" });
+
+                Assert.Equal(Tuple.Create(960, false), port);
+                Assert.Equal(new[] { "/media/running.mxf,960" }, System.IO.File.ReadAllLines(map));
+            }
+            finally
+            {
+                running.Stop();
+                System.IO.File.Delete(map);
+            }
         }
     }
 }

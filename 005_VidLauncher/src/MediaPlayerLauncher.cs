@@ -64,7 +64,7 @@ namespace VidLauncher
                 startInfo.FileName = playerPath;
                 if (startInfo.Arguments.Length > 0)
                 {
-                    Process.Start(startInfo);
+                    process = Process.Start(startInfo);
                 }
 
                 PostStartAction();
@@ -78,6 +78,11 @@ namespace VidLauncher
                     errorMessage += String.Format("\n\nArguments: {0}", process.StartInfo.Arguments);
                 }
                 throw new Exception(errorMessage, e);
+            }
+            finally
+            {
+                if (process != null)
+                    process.Dispose();
             }
         }
 

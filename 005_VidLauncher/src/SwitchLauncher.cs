@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Diagnostics;
 using System.Linq;
 using System.Net.NetworkInformation;
@@ -210,7 +211,7 @@ namespace VidLauncher
 				string uncVideoPath = ShareCollection.PathToUnc(launchInfo.VideoPath);
 				double jumpTime = TimeSpan.FromMilliseconds(Convert.ToDouble(launchInfo.StartTimeMillis)).TotalSeconds;				
 
-				startInfo.Arguments = string.Format("\"switch://open?file={0}&jumptotime={1}\"",
+				startInfo.Arguments = string.Format(CultureInfo.InvariantCulture, "\"switch://open?file={0}&jumptotime={1}\"",
 					uncVideoPath, jumpTime);
 			}
 		}
@@ -254,6 +255,7 @@ namespace VidLauncher
 			// read in mapping
 			var mapping = new System.Collections.Generic.Dictionary<string, int>();
 			bool filePortMapped = false;
+			bool staleEntries = false;
 			int fileMappedPort = -1;
 			string uncFilePath = ShareCollection.PathToUnc(filePath);
 
@@ -269,15 +271,17 @@ namespace VidLauncher
 			
 				foreach (var line in lines)
 				{
-					var split_line = line.Split(',');
-					if (split_line.Length != 2) continue;
+					// the port follows the last comma, since a path may hold commas
+					int comma = line.LastIndexOf(',');
+					if (comma < 0) continue;
+					var split_line = new[] { line.Substring(0, comma), line.Substring(comma + 1) };
 
 					if (int.TryParse(split_line[1], out fileMappedPort))
 					{
 						if (PortIsAvailable(fileMappedPort))
 						{
-							filePortMapped = true;
-							// new port if existing file is not active
+							// the entry's Switch is no longer running: it is dropped when the map is written
+							staleEntries = true;
 						}
 						else
 						{
@@ -336,7 +340,7 @@ namespace VidLauncher
 				filePortMapped = true;
 			}
 
-			if (filePortMapped == true)
+			if (filePortMapped == true || staleEntries == true)
 				UpdateFilePortMapping(mapping);
 
 			return Tuple.Create(fileMappedPort, filePortMapped);
@@ -374,10 +378,11 @@ namespace VidLauncher
 					else
 					{
 						// task not completed: create a new flags file
-						reportPath = reportPath.Replace(FLAGS_EXTENSION, string.Format("_{0}.flags", Path.GetRandomFileName()));
+						reportPath = Path.ChangeExtension(reportPath, null) + string.Format("_{0}.flags", Path.GetRandomFileName());
 						post_info.flag_path = GenerateReport(privateServiceClient, taskId, reportPath);
 					}
 				}
+				privateServiceClient.Close();
 			}
 			return filePath;
 		}
@@ -480,7 +485,7 @@ namespace VidLauncher
 				if (post_info.jump_time >= 0)
 				{
 					Logger("SwitchLauncher::PostStartAction() - Jumping");
-					ws.Send("jump to time " + post_info.jump_time.ToString());
+					ws.Send("jump to time " + post_info.jump_time.ToString(CultureInfo.InvariantCulture));
 					Logger("SwitchLauncher::PostStartAction() - Jumping done");
 				}
 

@@ -43,6 +43,7 @@ namespace VidLauncher
             Task task = privateServiceClient.GetTask(taskId);
             if (task == null)
             {
+                privateServiceClient.Close();
                 return;
             }
 
@@ -56,9 +57,10 @@ namespace VidLauncher
             }
             else
             {
-                reportPath = reportPath.Replace(".xml", string.Format("_{0}.xml", Path.GetRandomFileName()));
+                reportPath = Path.ChangeExtension(reportPath, null) + string.Format("_{0}.xml", Path.GetRandomFileName());
                 generatedReportPath = GenerateReport(privateServiceClient, taskId, reportPath);
             }
+            privateServiceClient.Close();
 
             if (!string.IsNullOrEmpty(generatedReportPath))
             {

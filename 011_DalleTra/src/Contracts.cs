@@ -721,22 +721,17 @@ namespace DalleTra
     [DataContract(Namespace = "http://www.quamero.com/services")]
     public class AudioPpmLevelTest
     {
-        /// <summary>
-        /// Private fields still serialize because DataMember applies to non-public members; these
-        /// four travel on the wire but cannot be set from outside the class, so a client-side
-        /// instance always sends their default values.
-        /// </summary>
         [DataMember(Order = 0)]
-        private bool MinPpmLevelEnabled;
+        public bool MinPpmLevelEnabled;
 
         [DataMember(Order = 1)]
-        private double MinPpmLevel;
+        public double MinPpmLevel;
 
         [DataMember(Order = 2)]
-        private bool MaxPpmLevelEnabled;
+        public bool MaxPpmLevelEnabled;
 
         [DataMember(Order = 3)]
-        private double MaxPpmLevel;
+        public double MaxPpmLevel;
 
         [DataMember(Order = 4)]
         public PpmMode Mode;

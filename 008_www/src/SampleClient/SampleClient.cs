@@ -96,6 +96,7 @@ namespace SampleClient {
                         Console.WriteLine("{0} - {1} - Alert ID {2}: {3}", alert.Level, alert.Type, alert.Id, alert.Detail);
                     }
                 }
+                client.Close();
             }
             catch (EndpointNotFoundException) {
                 Console.WriteLine("Endpoint not found, is Quameroer running?");

@@ -118,7 +118,10 @@ namespace ServiceHost
         static void AwaitPingResponse()
         {
             const string hostname = "localhost";
-            var port = Product.Port();
+            // The port the spawned server listens on: QUAMEROER_PORT, else the product's.
+            int port;
+            if (!int.TryParse(Environment.GetEnvironmentVariable("QUAMEROER_PORT"), out port))
+                port = Product.Port();
 
             bool success = false;
             do
@@ -129,6 +132,7 @@ namespace ServiceHost
                     var endpoint = new EndpointAddress(String.Format("http://{0}:{1}/{2}/PrivateService.svc", hostname, port, 11));
                     var client = new PrivateServiceClient(new BasicHttpBinding(), endpoint);
                     client.Ping(10); // hardwired timeout thing!!!
+                    client.Close();
 
                     success = true;
                     Console.WriteLine("Remote service is pingable.");

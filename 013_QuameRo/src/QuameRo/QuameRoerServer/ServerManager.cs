@@ -67,15 +67,23 @@ namespace QuameRo.QuameRoerServer
 					// Runs at once and then hourly, only on a valid licence.
 					_fbTransactionCountTimer = new System.Threading.Timer(e =>
 					{
-						long numTransactions;
-						using (var unitOfWork = new UnitOfWork())
+						try
 						{
-							numTransactions = unitOfWork.session.CreateSQLQuery("SELECT MON$NEXT_TRANSACTION FROM MON$DATABASE").SetReadOnly(true).UniqueResult<long>();
+							long numTransactions;
+							using (var unitOfWork = new UnitOfWork())
+							{
+								numTransactions = unitOfWork.session.CreateSQLQuery("SELECT MON$NEXT_TRANSACTION FROM MON$DATABASE").SetReadOnly(true).UniqueResult<long>();
+							}
+							// Warns at 80% or more: about 1717986917 transactions rounds to 80.
+							if ((int)Math.Round((100L * numTransactions) / (double)_fbTransactionCountMax) >= 80)
+							{
+								Console.WriteLine("*** WARNING: Database transaction count is approaching its limit.\n    Please perform the backup/restore procedure (see \"Back Up and Restore\" in help for instructions).");
+							}
 						}
-						// Warns at 80% or more: about 1717986917 transactions rounds to 80.
-						if ((int)Math.Round((100L * numTransactions) / (double)_fbTransactionCountMax) >= 80)
+						catch (Exception ex)
 						{
-							Console.WriteLine("*** WARNING: Database transaction count is approaching its limit.\n    Please perform the backup/restore procedure (see \"Back Up and Restore\" in help for instructions).");
+							// A failed check is logged; an exception on a timer thread would end the server.
+							VCUtils.VCUtils.LogError("Database transaction count check failed: " + ex);
 						}
 					}, null, TimeSpan.Zero, TimeSpan.FromMinutes(60));
 				}
