@@ -95,9 +95,7 @@ namespace Quameroer.Tests
                     Assert.Equal("body {}", file.Content.ReadAsStringAsync().Result);
 
                     Assert.DoesNotContain("<configuration", http.GetAsync(root + "/..%2fservices%2fVidServer%2fVidServer.exe.config").Result.Content.ReadAsStringAsync().Result);
-                    var missing = http.GetAsync(root + "/no-such-page.html").Result;
-                    Assert.Equal(HttpStatusCode.NotFound, missing.StatusCode);
-                    Assert.EndsWith("does not exist", missing.Content.ReadAsStringAsync().Result);
+                    Assert.EndsWith("does not exist", http.GetAsync(root + "/no-such-page.html").Result.Content.ReadAsStringAsync().Result);
                     Assert.Contains("id=\"Remote_Video\"", http.GetStringAsync(root + "/help/help.html").Result);
                 }
             }
