@@ -20,7 +20,14 @@ namespace NHUtils {
             // No transaction is opened, so each statement runs on its own as the database and
             // driver decide; closing the session is the only cleanup.
             UnitOfWorkSerial.m.WaitOne();
-            session = NHibernateHelper.GetCurrentSession();
+            try {
+                session = NHibernateHelper.GetCurrentSession();
+            }
+            catch {
+                // No object is handed out to dispose, so the mutex is let go here.
+                UnitOfWorkSerial.m.ReleaseMutex();
+                throw;
+            }
         }
 
         /// <summary>
