@@ -18,16 +18,16 @@ namespace EventLogSourceInstaller
 
     public MyEventLogInstaller()
     {
-                const string _eventLogName = "Quameroer.Services";
+                const string servicesSource = "Quameroer.Services";
 
         // Register one source per name, all writing to the Application log
-        foreach(string elType in new string[] {_eventLogName,"Quameroer.Services.NHibernate","Quameroer Service"}){
+        foreach(string source in new string[] {servicesSource,"Quameroer.Services.NHibernate","Quameroer Service"}){
                   // Each name needs its own installer instance, because one EventLogInstaller
                   // registers a single source.
                   myEventLogInstaller = new EventLogInstaller();
 
                   // Set the source name of the event log.
-                  myEventLogInstaller.Source = elType;
+                  myEventLogInstaller.Source = source;
 
         // Set the event log that the source writes entries to.
                   myEventLogInstaller.Log = "Application";
@@ -45,11 +45,9 @@ namespace EventLogSourceInstaller
 			Console.WriteLine("?");
 			return;
 		}
-		
-		string param = args[0];
 
 		// An unrecognised switch falls through and does nothing.
-		switch (param)
+		switch (args[0])
 		{
 			case "--install":
 				ManagedInstallerClass.InstallHelper(new string[] {Assembly.GetExecutingAssembly().Location});
