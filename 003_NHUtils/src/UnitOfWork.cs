@@ -25,7 +25,7 @@ namespace NHUtils {
         public UnitOfWork() {
             // Wraps one transaction; the whole body of the using block commits together when it is
             // disposed.
-            UnitOfWorkSerial.m.WaitOne();
+            UnitOfWorkSerial.mutex.WaitOne();
             try {
                 session = NHibernateHelper.GetCurrentSession();
                 tx = session.BeginTransaction();
@@ -34,7 +34,7 @@ namespace NHUtils {
                 // No object is handed out to dispose, so the session and the mutex are let go here.
                 if (session != null)
                     session.Close();
-                UnitOfWorkSerial.m.ReleaseMutex();
+                UnitOfWorkSerial.mutex.ReleaseMutex();
                 throw;
             }
 
@@ -59,7 +59,7 @@ namespace NHUtils {
             finally {
                 // close and get rid of this session object
                 NHibernateHelper.CloseSession();
-                UnitOfWorkSerial.m.ReleaseMutex();
+                UnitOfWorkSerial.mutex.ReleaseMutex();
             }
         }
     }

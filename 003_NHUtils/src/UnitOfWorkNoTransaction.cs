@@ -19,13 +19,13 @@ namespace NHUtils {
         public UnitOfWorkNoTransaction() {
             // No transaction is opened, so each statement runs on its own as the database and
             // driver decide; closing the session is the only cleanup.
-            UnitOfWorkSerial.m.WaitOne();
+            UnitOfWorkSerial.mutex.WaitOne();
             try {
                 session = NHibernateHelper.GetCurrentSession();
             }
             catch {
                 // No object is handed out to dispose, so the mutex is let go here.
-                UnitOfWorkSerial.m.ReleaseMutex();
+                UnitOfWorkSerial.mutex.ReleaseMutex();
                 throw;
             }
         }
@@ -37,7 +37,7 @@ namespace NHUtils {
         public void Dispose() {
             // close and get rid of this session object
             NHibernateHelper.CloseSession();
-            UnitOfWorkSerial.m.ReleaseMutex();
+            UnitOfWorkSerial.mutex.ReleaseMutex();
         }
     }
 }

@@ -15,7 +15,7 @@ namespace NHUtils {
         /// all threads in this process. The other units of work take it too: the embedded Firebird
         /// engine hangs under Mono when two threads use the database at once.
         /// </summary>
-        internal static Mutex m = new Mutex();
+        internal static Mutex mutex = new Mutex();
 
         /// <summary>
         /// The NHibernate session object
@@ -38,7 +38,7 @@ namespace NHUtils {
             try {
                 // If the constructor fails after this wait, the mutex is released here and the
                 // failure is thrown on, so no unit of work is handed out.
-                m.WaitOne();
+                mutex.WaitOne();
 
                 session = NHibernateHelper.GetCurrentSession();
                 tx = session.BeginTransaction();
@@ -49,7 +49,7 @@ namespace NHUtils {
                     session.Close();
 
                 try {
-                    m.ReleaseMutex();
+                    mutex.ReleaseMutex();
                 }
                 catch {
                     // ignore. this happens probably because we don't own this mutex at this point. sigh.
@@ -79,7 +79,7 @@ namespace NHUtils {
                 try {
                     // A Mutex is owned by a thread, so Dispose must run on the thread that
                     // constructed this object or the release throws.
-                    m.ReleaseMutex();
+                    mutex.ReleaseMutex();
                 }
                 catch (Exception) {
                     VCUtils.VCUtils.LogError("Problem releasing mutex in UnitOfWorkSerial Dispose().");
