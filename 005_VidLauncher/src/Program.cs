@@ -13,7 +13,7 @@ namespace VidLauncher
             try
             {
                 if (!(args.Length == 1))
-                    throw new ArgumentException(String.Format("Invalid arguments provided"));
+                    throw new ArgumentException("Invalid arguments provided");
 
                 string[] result = Uri.UnescapeDataString(args[0])
                     .Split('|');

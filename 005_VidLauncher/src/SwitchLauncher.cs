@@ -78,7 +78,7 @@ namespace VidLauncher
 		PostStartInfo post_info;
 		WebSocket ws;
 		static AutoResetEvent autoEvent = new AutoResetEvent(false);
-		static InspectContainer oc = null;
+		static InspectContainer inspectedContainer = null;
 
 		const int restTime = 100;
 
@@ -89,7 +89,7 @@ namespace VidLauncher
 			{
 				try
 				{
-					oc = new JavaScriptSerializer().Deserialize<InspectContainer>(e.Data);
+					inspectedContainer = new JavaScriptSerializer().Deserialize<InspectContainer>(e.Data);
 				}
 				catch
 				{
@@ -117,8 +117,8 @@ namespace VidLauncher
 			// Wait for the ThreadWorker to signal the other thread
 			autoEvent.WaitOne();
 
-			if (oc != null)
-				switchServerFilePath = oc.path;
+			if (inspectedContainer != null)
+				switchServerFilePath = inspectedContainer.path;
 
 			return switchServerFilePath;
 		}
@@ -138,7 +138,7 @@ namespace VidLauncher
 			{
 				playerPath = (string)Registry.GetValue(string.Format(playerExtPath, version), "FriendlyTypeName", "");
 
-				if (!Ext.IsNullOrEmpty(playerPath))
+				if (!string.IsNullOrEmpty(playerPath))
 					break;
 			}
 
@@ -185,11 +185,11 @@ namespace VidLauncher
 					videoOrFlagPath = launchInfo.VideoPath;					
 				}
 
-				Tuple<int, bool> tupleRets = GetFilePort(videoOrFlagPath);
+				Tuple<int, bool> filePort = GetFilePort(videoOrFlagPath);
 
-				ws = new WebSocket(string.Format("ws://{0}:{1}/", SwitchLauncher.SWITCH_SERVER, tupleRets.Item1));
+				ws = new WebSocket(string.Format("ws://{0}:{1}/", SwitchLauncher.SWITCH_SERVER, filePort.Item1));
 
-				if (!tupleRets.Item2)
+				if (!filePort.Item2)
 				{
 					ws.Connect();
 				}
@@ -202,7 +202,7 @@ namespace VidLauncher
 					videoOrFlagPath = ShareCollection.PathToUnc(videoOrFlagPath);
 
 					startInfo.Arguments = string.Format("\"switch://server?port={0}&file={1}\"",
-						tupleRets.Item1, videoOrFlagPath);
+						filePort.Item1, videoOrFlagPath);
 				}
 
 			}
@@ -456,7 +456,7 @@ namespace VidLauncher
 					return;
 
 				if (!WaitForProcess())
-					throw new Exception(string.Format("Timed-out waiting for Switch to start"));
+					throw new Exception("Timed-out waiting for Switch to start");
 
 				// only connect to WebSocket Switch port when not already open
 				if (ws.ReadyState != WebSocketState.Open)
