@@ -14,7 +14,7 @@ namespace Quameroer.Tests
     {
         private static string Players => Path.Combine(TestSupport.RepoRoot, "stubs", "players");
 
-        private static string Exe => Path.Combine(TestSupport.RepoRoot, "005_VidLauncher", "bin", "Debug", "VidLauncher.exe");
+        private static string Exe => Path.Combine(TestSupport.RepoRoot, "VidLauncher", "bin", "Debug", "VidLauncher.exe");
 
         // The players' stand-ins, where VidLauncher looks for the players in Mono's registry. Mono writes
         // the registry to disk a few seconds later unless the key is flushed, and VidLauncher is another process.
