@@ -33,7 +33,7 @@ namespace QuameRo.Services
         /// <summary>
         /// A function to retrieve information about a particular server
         /// </summary>
-        /// <param name="ServerNane">server name</param>
+        /// <param name="ServerName">server name</param>
         /// <param name="dwLevel">The information level of the data. In this case 100 which implies basic information</param>
         /// <param name="pBuf">A pointer to the buffer that receives the information</param>
         /// <param name="dwPrefMaxLen">0xFFFFFFFF for lengh</param>
@@ -45,7 +45,7 @@ namespace QuameRo.Services
         /// <returns>returns ERROR_MORE_DATA for this code and corresponding pBuf.</returns>
         [DllImport("Netapi32", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
         public static extern int NetServerEnum(
-           string ServerNane,
+           string ServerName,
            int dwLevel,
           ref IntPtr pBuf,
            int dwPrefMaxLen,
@@ -475,7 +475,7 @@ namespace QuameRo.Services
             int retval = 0;
 
             //Storing the size in advance for performance reasons
-            int ServerInfofize = Marshal.SizeOf(typeof(_SERVER_INFO_100));
+            int serverInfoSize = Marshal.SizeOf(typeof(_SERVER_INFO_100));
             int resumeHandle = 0;
 
             try
@@ -500,7 +500,7 @@ namespace QuameRo.Services
                     for (int i = 0; i < TotalEntries; i++)
                     {
                         /// read the current information from the stucture
-                        _SERVER_INFO_100 svrInfo100 = (_SERVER_INFO_100)Marshal.PtrToStructure(new System.IntPtr(servers.ToInt64() + (i * ServerInfofize)), typeof(_SERVER_INFO_100));
+                        _SERVER_INFO_100 svrInfo100 = (_SERVER_INFO_100)Marshal.PtrToStructure(new System.IntPtr(servers.ToInt64() + (i * serverInfoSize)), typeof(_SERVER_INFO_100));
 
 
                         /// check the string read

@@ -33,14 +33,12 @@ namespace QuameRo.Services.Managers
         public static void CreateWatcherInstance(Dropbox db, bool newDb)
         {
             int id = db.Id;
-            string dir = db.Directory;
-            int templateId = db.TemplateId;
 
             VCUtils.VCUtils.LogInfo("Watcher adding id {0}", id);
-            var ci = new WatcherInstance(db, newDb);
+            var instance = new WatcherInstance(db, newDb);
             // Dictionary.Add throws on a duplicate id, so an id must be removed before it is
             // created again.
-            ActiveInstances.Add(id, ci);
+            ActiveInstances.Add(id, instance);
         }
 
         public static void Remove(int dbid)

@@ -1030,7 +1030,7 @@ namespace QuameRo.Services.Managers.Templates
 
             foreach (XmlNode mode in modes)
             {
-                var alslt = (XmlNode)mode.ParentNode;
+                var alslt = mode.ParentNode;
 
                 if (mode.InnerText == "LoudnessModeEbuI" || mode.InnerText == "LoudnessModeItu")
                 {
@@ -1176,7 +1176,7 @@ namespace QuameRo.Services.Managers.Templates
 
             try
             {
-                var trackIdxs = ((XmlNode)config)
+                var trackIdxs = config
                     .SelectNodes(".//ns:TrackIndex", nsmgr)
                     .OfType<XmlNode>()
                     .Select(x => Int32.Parse(x.InnerText))
