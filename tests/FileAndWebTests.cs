@@ -40,7 +40,7 @@ namespace Quameroer.Tests
             var jpeg = new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 };
             var ats = new AtsServiceClient(new BasicHttpBinding(), new EndpointAddress($"http://localhost:{Server.LicensedPort}/AtsService.svc"));
             ats.TaskThumbnails(task.Id, new TaskThumbs { new TaskThumbnail { Id = 7, Base64Jpeg = jpeg } });
-            var placeholder = System.IO.File.ReadAllBytes(Path.Combine(TestSupport.RepoRoot, "006_QuameRoServices", "src", "missing_image.jpg"));
+            var placeholder = System.IO.File.ReadAllBytes(Path.Combine(TestSupport.RepoRoot, "QuameRo.Services", "src", "missing_image.jpg"));
             var url = $"http://localhost:{Server.LicensedPort}/ThumbnailRetrievalService.svc";
 
             using (var http = TestSupport.Http())
