@@ -62,7 +62,7 @@ namespace Quameroer.Tests
             var name = "sample-" + Guid.NewGuid().ToString("N");
             NewTemplate(Server.Private(), name);
 
-            var output = TestSupport.Run(Path.Combine(TestSupport.RepoRoot, "008_www", "bin", "Debug", "SampleClient.exe"),
+            var output = TestSupport.Run(Path.Combine(TestSupport.RepoRoot, "SampleClient", "bin", "Debug", "SampleClient.exe"),
                 $"{name} \"{MediaFile(new byte[] { 1, 2, 3 })}\"", input: "");
 
             Assert.Contains("Started task with ID", output);
