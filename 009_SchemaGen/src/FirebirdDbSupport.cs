@@ -24,9 +24,9 @@ namespace SchemaGen
                 Console.WriteLine("Database found, will attempt to perform upgrade.");
                 return true;
             }
-            catch (Exception h)
+            catch (Exception e)
             {
-                Console.WriteLine("Not performing an upgrade because I can't connect to database. Exception is: " + h);
+                Console.WriteLine("Not performing an upgrade because I can't connect to database. Exception is: " + e);
                 return false;
             }
         }

@@ -385,18 +385,18 @@ namespace SchemaGen
         private static int GetDurationFromTimecode(string timecode, double fps)
         {
             string[] parts = timecode.Split(':');
-            int return_Value = 0;
+            int frames = 0;
             if (parts.Length == 4)
             {
                 // Whole seconds are scaled by fps and rounded before the frame field is added, so
                 // non-integer rates such as 29.97 round only the seconds part.
-                return_Value = Convert.ToInt32((Convert.ToInt32(parts[0]) * 60 * 60 + Convert.ToInt32(parts[1]) * 60 + Convert.ToInt32(parts[2])) * fps) + Convert.ToInt32(parts[3]);
+                frames = Convert.ToInt32((Convert.ToInt32(parts[0]) * 60 * 60 + Convert.ToInt32(parts[1]) * 60 + Convert.ToInt32(parts[2])) * fps) + Convert.ToInt32(parts[3]);
             }
             else if (parts.Length == 1)
             {
-                return_Value = Convert.ToInt32(parts[0]);
+                frames = Convert.ToInt32(parts[0]);
             }
-            return return_Value;
+            return frames;
         }
 
         /// <summary>
