@@ -35,12 +35,12 @@ namespace DalleTra
             return System.IO.File.Exists(path64) ? path64 : path32;
         }
         
-        public Ats(int p, int t,string n, int nx)
+        public Ats(int processId, int taskId,string nodeId, int nodeIdx)
         {
-            _ProcessId = p;
-            _TaskId = t;
-            _NodeId = n;
-            _NodeIdx = nx;
+            _ProcessId = processId;
+            _TaskId = taskId;
+            _NodeId = nodeId;
+            _NodeIdx = nodeIdx;
             Status = AtsStatus.NotStarted;
             ExitEvent = new AutoResetEvent(false);
             RemoveEvent = new AutoResetEvent(false);

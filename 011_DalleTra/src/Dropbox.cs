@@ -11,12 +11,12 @@ namespace DalleTra
         public Dropbox() {}
 
         public Dropbox(
-                int i,
-                string n,
-                string d,
-                int ti,
-                string tn,
-                WatchFolderStatus ts,
+                int id,
+                string name,
+                string directory,
+                int templateId,
+                string templateName,
+                WatchFolderStatus status,
                 string filenameGlob,
                 bool searchDirectories,
                 DateTime modifiedSince,
@@ -24,12 +24,12 @@ namespace DalleTra
                 double? maxFileSize,
                 string excludeFilenameGlob)
         {
-            Id = i;
-            Name = n;
-            Directory = d;
-            TemplateId = ti;
-            TemplateName = tn;
-            Status = NormaliseWatchFolderStatus(ts);
+            Id = id;
+            Name = name;
+            Directory = directory;
+            TemplateId = templateId;
+            TemplateName = templateName;
+            Status = NormaliseWatchFolderStatus(status);
             FilenameGlob = filenameGlob;
             SearchDirectories = searchDirectories;
             ModifiedSince = modifiedSince;

@@ -86,13 +86,13 @@ namespace DalleTra
         public class Status
         {
             // constructor
-            public Status( int i )
+            public Status( int index )
             {
                 // A new entry starts as Unknown with no slots until the host is contacted.
                 HostStatus = HostStatus.Unknown;
                 FreeSlots = 0;
                 Slots = 0;
-                Index = i;
+                Index = index;
             }
 
             // last contacted time

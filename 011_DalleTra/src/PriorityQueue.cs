@@ -12,7 +12,7 @@ namespace DalleTra
     public class PriorityQueue<T> : IEnumerable<T>
     {
         private List<PriorityQueueList<T>> lists;
-        private Object m = new Object();
+        private Object lockObject = new Object();
 
         public PriorityQueue()
         {
@@ -23,7 +23,7 @@ namespace DalleTra
         {
             // The lock is held for the whole enumeration, so a caller that stops early without
             // disposing the enumerator keeps the lock.
-            lock (m)
+            lock (lockObject)
                 foreach(var pri in lists)
                     foreach (var item in pri) yield return item;
         }
@@ -36,13 +36,13 @@ namespace DalleTra
         public int Count()
         {
             var count = 0;
-            lock(m) foreach (var pri in lists) count += pri.items.Count;
+            lock(lockObject) foreach (var pri in lists) count += pri.items.Count;
             return count;
         }
 
         public T Dequeue()
         {
-            lock (this.m)
+            lock (this.lockObject)
             {
                 // An empty queue returns default(T) and does not throw, so for reference types
                 // null means empty.
@@ -59,7 +59,7 @@ namespace DalleTra
 
         public T Peek()
         {
-            lock (this.m)
+            lock (this.lockObject)
             {
                 if (lists.Count == 0) return default(T);
 
@@ -69,13 +69,13 @@ namespace DalleTra
 
         public void Enqueue(T item, int pri)
         {
-            lock (this.m)
+            lock (this.lockObject)
                 GetPriorityLevel(pri).items.AddLast(item);
         }
 
         public bool TryMovePriority(T item, int pri)
         {
-            lock (this.m)
+            lock (this.lockObject)
             {
                 foreach (var list in lists)
                 {
@@ -99,7 +99,7 @@ namespace DalleTra
 
         private PriorityQueueList<T> GetPriorityLevel(int pri)
         {
-            lock (this.m)
+            lock (this.lockObject)
             {
                 int i;
                 for (i = 0; i < lists.Count; ++i)

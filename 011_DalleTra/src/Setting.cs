@@ -20,10 +20,10 @@ namespace DalleTra
 		{
 		}
 
-		public Setting( string k, string v ) 
+		public Setting( string key, string value ) 
 		{
-			this.SettingKey   = k;
-			this.SettingValue = v;
+			this.SettingKey   = key;
+			this.SettingValue = value;
 		}
 		
 		/// <summary>

@@ -23,14 +23,14 @@ namespace DalleTra
         public Task() { }
 
         /// <summary>
-        /// Constructor for a task. Parameter t is for TotalThumbId field.
+        /// Constructor for a task. Parameter thumbId is for TotalThumbId field.
         /// </summary>
-        /// <param name="t">Total thumb id</param>
-        public Task(int t)
+        /// <param name="thumbId">Total thumb id</param>
+        public Task(int thumbId)
         {
             // Only ThumbId is set. All other fields keep their defaults, including a null
             // TaskAlerts.
-            ThumbId = t;
+            ThumbId = thumbId;
         }
 
         /// <summary>
