@@ -129,7 +129,7 @@ namespace ServiceHost
                 Console.WriteLine("Waiting for positive ping result...");
                 try
                 {
-                    var endpoint = new EndpointAddress(String.Format("http://{0}:{1}/{2}/PrivateService.svc", hostname, port, 11));
+                    var endpoint = new EndpointAddress(String.Format("http://{0}:{1}/{2}/PrivateService.svc", hostname, port, Product.ApiVersion));
                     var client = new PrivateServiceClient(new BasicHttpBinding(), endpoint);
                     client.Ping(10); // hardwired timeout thing!!!
                     client.Close();

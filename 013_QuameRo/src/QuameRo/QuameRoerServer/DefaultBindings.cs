@@ -50,9 +50,7 @@ namespace QuameRo.QuameRoerServer
             Bind<ServerManager>().ToMethod(context =>
                                                {
                                                    var licenceConfig = LicenceConfig.GetInstance();
-                                                   // The cast gives both branches of the conditional
-                                                   // the common ServerManager type.
-                                                   return licenceConfig.GridSecondary ? context.Kernel.Get<SecondaryNodeServerManager>() : (ServerManager) context.Kernel.Get<PrimaryNodeServerManager>();
+                                                   return licenceConfig.GridSecondary ? context.Kernel.Get<SecondaryNodeServerManager>() : context.Kernel.Get<PrimaryNodeServerManager>();
                                                }).InSingletonScope();
             Bind<IStreamInfoReceivedManager>()
                 .ToMethod<StandardLicenceStreamInfoReceivedManager>(context => context.Kernel.Get<StandardLicenceStreamInfoReceivedManager>())

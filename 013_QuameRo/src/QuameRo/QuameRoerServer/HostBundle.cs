@@ -22,18 +22,18 @@ namespace QuameRo.QuameRoerServer
         public string Name;
         public System.ServiceModel.ServiceHost Host;
 
-        public HostBundle(object instance, string typeName, string u, string n)
+        public HostBundle(object instance, string typeName, string url, string name)
         {
-            Url = u;
-            Name = n;
+            Url = url;
+            Name = name;
             Host = new MyHost(instance, typeName, new Uri(Url));
         }
 
-        public HostBundle(object o, string cfg, string u, string n, bool allowWsdl, int apiVersion)
+        public HostBundle(object instance, string cfg, string url, string name, bool allowWsdl, int apiVersion)
         {
-            Url = u;
-            Name = n;
-            Host = new MyHost(o, cfg, apiVersion, allowWsdl, new Uri(Url));
+            Url = url;
+            Name = name;
+            Host = new MyHost(instance, cfg, apiVersion, allowWsdl, new Uri(Url));
         }
 
         public void RestrictToWhitelistedOperations(string reason)
@@ -65,8 +65,8 @@ namespace QuameRo.QuameRoerServer
                 }
             }
 
-            public MyHost(object o, string cfg, int apiVersion, bool allowWsdl, params Uri[] baseAddresses)
-                : base(SetCfg(o, cfg), baseAddresses)
+            public MyHost(object instance, string cfg, int apiVersion, bool allowWsdl, params Uri[] baseAddresses)
+                : base(SetCfg(instance, cfg), baseAddresses)
             {
                 Description.Behaviors.Add(new AddMessageVersioningBehaviour(apiVersion, allowWsdl));
             }

@@ -50,9 +50,9 @@ namespace QuameRo.QuameRoerServer
 
         protected override IEnumerable<HostBundle> GetHostBundles(int port)
         {
-            // Only version 11 publishes WSDL, on the versioned addresses; unversioned endpoints
+            // Only the latest version publishes WSDL, on the versioned addresses; unversioned endpoints
             // never do.
-            int notTheLatestVer = 11;
+            int latestVersion = Product.ApiVersion;
             var versions = ApiVersions.AllVersions;
 
             var hostBundles = new List<HostBundle>();
@@ -65,7 +65,7 @@ namespace QuameRo.QuameRoerServer
             {
                 // Example: for v = 11, WSDL is allowed on /11/PublicService.svc and
                 // /11/PrivateService.svc.
-                bool allowWsdl = v == notTheLatestVer;
+                bool allowWsdl = v == latestVersion;
 
                 // Versionless
                 if (v == 0)
