@@ -89,12 +89,12 @@ namespace QuameRo.Services
                     bool alreadyExists = false;
                     bool overwriteOnImport = false;
                     int id = 0;
-                    foreach ( var ref1 in sas.ListTemplates().ToList() )
+                    foreach ( var templateRef in sas.ListTemplates().ToList() )
                     {
-                        if ( ref1.Name.Equals( t.Name ) )
+                        if ( templateRef.Name.Equals( t.Name ) )
                         {
                             alreadyExists = true;
-                            id = ref1.Id;
+                            id = templateRef.Id;
                             break;
                         }
                     }
@@ -115,7 +115,7 @@ namespace QuameRo.Services
 
                     if ( !overwriteOnImport )
                     {
-                        // Reset ID, if it previously had one from ref1 (going to create a new template).
+                        // Reset ID, if it previously had one from templateRef (going to create a new template).
                         var newTemplate = sas.NewTemplate();
                         t.Id = newTemplate.Id;
                     }
