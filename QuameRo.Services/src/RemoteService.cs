@@ -29,10 +29,10 @@ namespace QuameRo.Services
         }
 
         
-		private void _atsReaperMethod( Object a, System.EventArgs b )
+		private void _atsReaperMethod( Object sender, System.EventArgs e )
 		{
 			VCUtils.VCUtils.LogDebug( "remote reaper" );
-			Process atsProcess = a as Process;
+			Process atsProcess = sender as Process;
 			_remoteProcessExitedNotifier.NotifyMasterNode( _masterNodeId, _nodeId, atsProcess.Id );
 		}
 

@@ -201,11 +201,11 @@ namespace QuameRo.Services.Managers
             public string Name;
             public DateTime Modified;
 
-            public SeenFile(long s, string n, DateTime m)
+            public SeenFile(long size, string name, DateTime modified)
             {
-                Size = s;
-                Name = n;
-                Modified = m;
+                Size = size;
+                Name = name;
+                Modified = modified;
             }
 
             /// <summary>

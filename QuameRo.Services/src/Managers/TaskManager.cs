@@ -1177,11 +1177,11 @@ namespace QuameRo.Services.Managers
             private string name;
             readonly object _taskQueueLock;
 
-            public FacilityQueue(AutoResetEvent fse, IAvailableNodeSelector nodeSelector, string n)
+            public FacilityQueue(AutoResetEvent freeSlotEvent, IAvailableNodeSelector nodeSelector, string name)
             {
-                freeSlotEvent = fse;
+                this.freeSlotEvent = freeSlotEvent;
                 _nodeSelector = nodeSelector;
-                name = n;
+                this.name = name;
                 newTaskWaiting = new AutoResetEvent(false);
                 taskQueue = new PriorityQueue<Task>();
 
