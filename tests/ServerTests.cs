@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.ServiceModel;
 using Xunit;
@@ -34,6 +37,34 @@ namespace Quameroer.Tests
         {
             var client = Server.Private();
             Assert.NotNull(client.GetTasks(null, null));
+        }
+
+        [Fact]
+        public void CtrlCEndsAServerStartedTheReadmesWay()
+        {
+            var folder = TestSupport.NewFolder("quameroer-sigint");
+            TestSupport.Run(Database.Exe("SchemaGen.exe"), "", workDir: folder);
+            var port = Server.FreePort();
+            var exe = Path.Combine(TestSupport.RepoRoot, "out", "services", "VidServer", "VidServer.exe");
+            var psi = new ProcessStartInfo("mono", $"\"{exe}\" --startNormally") { UseShellExecute = false, WorkingDirectory = folder, RedirectStandardOutput = true };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            psi.EnvironmentVariables["QUAMEROER_PORT"] = port.ToString();
+            TestSupport.OwnFirebirdLock(psi);
+            using (var server = Process.Start(psi))
+            {
+                try
+                {
+                    server.BeginOutputReadLine();
+                    Assert.True(TestSupport.WaitUntil(() => { try { return Server.Private(port).Ping(1) == 1; } catch (Exception) { return false; } }, TimeSpan.FromMinutes(3), 1000));
+                    Process.Start("kill", "-INT " + server.Id).WaitForExit();
+                    Assert.True(server.WaitForExit(60000), "the server was still running a minute after SIGINT");
+                }
+                finally
+                {
+                    if (!server.HasExited)
+                        server.Kill();
+                }
+            }
         }
     }
 }

@@ -86,9 +86,10 @@ namespace QuameRo.Services.Managers
                     if (killMeTaskIds != null)
                         SoapApiService.GetInstance().Stop(killMeTaskIds.ToArray(), AtsStatus.StoppedDueToInactivity);
                 }
-                catch (Exception ex)
+                catch (Exception ex) when (!(ex is NHibernate.HibernateException))
                 {
-                    // A failed tick is logged; an exception on a timer thread would end the server.
+                    // A failed tick is logged; a failed database access still ends the server, as
+                    // once Ctrl-C or kill has had Firebird close the database.
                     VCUtils.VCUtils.LogError("Inactive task check failed: " + ex);
                 }
             }, null, TimeSpan.FromSeconds(0), TimeSpan.FromSeconds(10));
