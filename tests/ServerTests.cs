@@ -42,11 +42,13 @@ namespace Quameroer.Tests
         [Fact]
         public void CtrlCEndsAServerStartedTheReadmesWay()
         {
-            var folder = TestSupport.NewFolder("quameroer-sigint");
-            TestSupport.Run(Database.Exe("SchemaGen.exe"), "", workDir: folder);
+            // As the README has it: SchemaGen, then the server, in out/services/VidServer (the server
+            // makes its own folder the current one, so its database is the one there).
+            var folder = Path.Combine(TestSupport.RepoRoot, "out", "services", "VidServer");
+            TestSupport.Run(Path.Combine(folder, "SchemaGen.exe"), "");
+            Assert.Equal(0, TestSupport.LastExitCode);
             var port = Server.FreePort();
-            var exe = Path.Combine(TestSupport.RepoRoot, "out", "services", "VidServer", "VidServer.exe");
-            var psi = new ProcessStartInfo("mono", $"\"{exe}\" --startNormally") { UseShellExecute = false, WorkingDirectory = folder, RedirectStandardOutput = true };
+            var psi = new ProcessStartInfo("mono", "VidServer.exe --startNormally") { UseShellExecute = false, WorkingDirectory = folder, RedirectStandardOutput = true };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             psi.EnvironmentVariables["QUAMEROER_PORT"] = port.ToString();
             TestSupport.OwnFirebirdLock(psi);
