@@ -49,12 +49,24 @@ namespace Quameroer.Tests
             Assert.Equal(0, TestSupport.LastExitCode);
 
             var host = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "TestServer", "Quameroer.Tests.ServerHost.exe"));
-            var psi = new ProcessStartInfo("mono", $"\"{host}\" {port} {licence} {Process.GetCurrentProcess().Id}")
+            var process = StartMono($"\"{host}\" {port} {licence} {Process.GetCurrentProcess().Id}", folder, port);
+            AwaitAnswer(process, folder, port, licence == "secondary");
+            return process;
+        }
+
+        /// <summary>
+        /// Starts mono with the arguments in the folder, with QUAMEROER_PORT, MONO_IOMAP and its own
+        /// Firebird lock, its output in server.log there.
+        /// </summary>
+        public static Process StartMono(string arguments, string folder, int port)
+        {
+            var psi = new ProcessStartInfo("mono", arguments)
             {
                 UseShellExecute = false, WorkingDirectory = folder,
                 RedirectStandardOutput = true, RedirectStandardError = true
             };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            psi.EnvironmentVariables["QUAMEROER_PORT"] = port.ToString();
             TestSupport.OwnFirebirdLock(psi);
             var process = Process.Start(psi);
             var log = new StreamWriter(Path.Combine(folder, "server.log")) { AutoFlush = true };
@@ -62,18 +74,23 @@ namespace Quameroer.Tests
             process.ErrorDataReceived += (s, e) => { lock (log) log.WriteLine(e.Data); };
             process.BeginOutputReadLine();
             process.BeginErrorReadLine();
+            return process;
+        }
 
+        /// <summary>Waits up to three minutes until the server that StartMono started answers on the port.</summary>
+        public static void AwaitAnswer(Process process, string folder, int port, bool secondary = false)
+        {
             var deadline = DateTime.Now.AddMinutes(3);
             while (true)
             {
                 Assert.False(process.HasExited, "the server exited: " + File.ReadAllText(Path.Combine(folder, "server.log")));
                 try
                 {
-                    if (licence == "secondary")
+                    if (secondary)
                         new RemoteServiceClient(new BasicHttpBinding(), new EndpointAddress($"http://localhost:{port}/RemoteService.svc")).GetConcurrency();
                     else
                         Private(port).Ping(1);
-                    return process;
+                    return;
                 }
                 catch (Exception) when (DateTime.Now < deadline)
                 {

@@ -1,4 +1,3 @@
-using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -48,16 +47,11 @@ namespace Quameroer.Tests
             TestSupport.Run(Path.Combine(folder, "SchemaGen.exe"), "");
             Assert.Equal(0, TestSupport.LastExitCode);
             var port = Server.FreePort();
-            var psi = new ProcessStartInfo("mono", "VidServer.exe --startNormally") { UseShellExecute = false, WorkingDirectory = folder, RedirectStandardOutput = true };
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            psi.EnvironmentVariables["QUAMEROER_PORT"] = port.ToString();
-            TestSupport.OwnFirebirdLock(psi);
-            using (var server = Process.Start(psi))
+            using (var server = Server.StartMono("VidServer.exe --startNormally", folder, port))
             {
                 try
                 {
-                    server.BeginOutputReadLine();
-                    Assert.True(TestSupport.WaitUntil(() => { try { return Server.Private(port).Ping(1) == 1; } catch (Exception) { return false; } }, TimeSpan.FromMinutes(3), 1000));
+                    Server.AwaitAnswer(server, folder, port);
                     Process.Start("kill", "-INT " + server.Id).WaitForExit();
                     Assert.True(server.WaitForExit(60000), "the server was still running a minute after SIGINT");
                 }
